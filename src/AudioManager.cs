@@ -72,7 +72,7 @@ public class AudioManager : MonoBehaviour {
 			return;
 		}
 		switch(audioId){
-			case GlobalEnums.enumMusic.HOME:
+			case GlobalEnums.enumMusic.homeBGM:
 				// Compares by clip name so asking again for the home track does not restart it.
 				if(GetComponent<AudioSource>().clip != null && GetComponent<AudioSource>().clip.name == homeBGM.name)
 					return;

@@ -18,7 +18,7 @@ public class BBScript : MonoBehaviour {
 	// index on the grid
 	public int positionX = -1;
 	public int positionY = -1;
-	public GlobalEnums.enumDirectionRotate bbPosition = GlobalEnums.enumDirectionRotate.none;
+	public GlobalEnums.enumDirectionRotate bbPosition = GlobalEnums.enumDirectionRotate.notSet;
 
 	int rotateAnimeCount = 0;
 	private TweenScale localTweenScale = null;

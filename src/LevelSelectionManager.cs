@@ -86,7 +86,7 @@ public class LevelSelectionManager : MonoBehaviour {
 		// Reopens whichever screen was stored globally. After a level is picked, ItemScript stores
 		// Home before loading "Game", so the next menu load lands on Home.
 		switchDisplay(GlobalManager.Instance.currentHomeRoot);
-					
+		AudioManager.Instance.playMusic(GlobalEnums.enumMusic.homeBGM);
 	}
 	
 	public bool mmusiaIsOpen = false;

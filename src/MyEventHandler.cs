@@ -1,8 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using AndroidPlugin;
-using AndroidPlugin.GameServices.Achievements;
-using AndroidPlugin.Inapp;
+using static AndroidPlugin.GameServices.Achievements;
+using static AndroidPlugin.Inapp;
 
 public class MyEventHandler : EventHandler
 {

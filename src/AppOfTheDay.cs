@@ -1,0 +1,29 @@
+using UnityEngine;
+
+/// <summary>
+/// Home button for the promoted app of the day; its look stays hidden until the plugin says one is
+/// ready.
+/// </summary>
+public class AppOfTheDay : MonoBehaviour {
+
+	public GameObject look;
+
+	private string appKey = null;
+
+	void Start() {
+		NGUITools.SetActive(look, appKey != null);
+	}
+
+	public void AppOfTheDayReady(string key) {
+		appKey = key;
+		NGUITools.SetActive(look, true);
+	}
+
+	void OnClick() {
+		if (appKey == null) {
+			return;
+		}
+		PluginScript.Instance.track("AppOfTheDay/" + appKey);
+		PluginScript.Instance.showNews();
+	}
+}

@@ -1,0 +1,135 @@
+// Stands in for Unity's rendering types: Renderer, MeshRenderer, Material, Shader, Mesh, MeshFilter, CombineInstance.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class Renderer : Component
+	{
+		bool isEnabled = true;
+		Material current;
+
+		public bool enabled { get { return isEnabled; } set { isEnabled = value; } }
+
+		public Material sharedMaterial { get { return current; } set { current = value; } }
+
+		// The first get swaps the shared material for this renderer's own copy, as Unity does.
+		public Material material
+		{
+			get
+			{
+				if (current == null) return null;
+				if (current.instanceOf != this) {
+					current = new Material(current);
+					current.name = current.name + " (Instance)";
+					current.instanceOf = this;
+				}
+				return current;
+			}
+			set { current = value; }
+		}
+	}
+
+	public class MeshRenderer : Renderer
+	{
+	}
+
+	public class Shader : Object
+	{
+		public static Shader Find(string name)
+		{
+			Shader s = new Shader();
+			s.name = name;
+			return s;
+		}
+	}
+
+	public class Material : Object
+	{
+		// The renderer this material was copied for by Renderer.material, if any.
+		internal Renderer instanceOf;
+
+		public Shader shader;
+		Color tint = new Color(1f, 1f, 1f, 1f);
+
+		public Material(Shader shader)
+		{
+			this.shader = shader;
+		}
+
+		public Material(Material source)
+		{
+			name = source.name;
+			shader = source.shader;
+			tint = source.tint;
+		}
+
+		public Color color { get { return tint; } set { tint = value; } }
+	}
+
+	public class Mesh : Object
+	{
+		// The mesh filter this mesh was copied for by MeshFilter.mesh, if any.
+		internal MeshFilter instanceOf;
+
+		Vector3[] verts = new Vector3[0];
+		int[] tris = new int[0];
+
+		public Vector3[] vertices { get { return (Vector3[])verts.Clone(); } set { verts = value == null ? new Vector3[0] : (Vector3[])value.Clone(); } }
+		public int[] triangles { get { return (int[])tris.Clone(); } set { tris = value == null ? new int[0] : (int[])value.Clone(); } }
+		public int vertexCount { get { return verts.Length; } }
+
+		public void Clear()
+		{
+			verts = new Vector3[0];
+			tris = new int[0];
+		}
+
+		// Replaces this mesh with every instance's vertices moved by its matrix, one after another.
+		public void CombineMeshes(CombineInstance[] combine)
+		{
+			List<Vector3> v = new List<Vector3>();
+			List<int> t = new List<int>();
+			foreach (CombineInstance ci in combine) {
+				if (ci.mesh == null) continue;
+				int offset = v.Count;
+				foreach (Vector3 p in ci.mesh.verts) v.Add(ci.transform.MultiplyPoint3x4(p));
+				foreach (int i in ci.mesh.tris) t.Add(i + offset);
+			}
+			verts = v.ToArray();
+			tris = t.ToArray();
+		}
+	}
+
+	public class MeshFilter : Component
+	{
+		Mesh current;
+
+		public Mesh sharedMesh { get { return current; } set { current = value; } }
+
+		// The first get swaps the shared mesh for this filter's own copy (an empty one when there is none).
+		public Mesh mesh
+		{
+			get
+			{
+				if (current == null || current.instanceOf != this) {
+					Mesh copy = new Mesh();
+					if (current != null) {
+						copy.name = current.name + " Instance";
+						copy.vertices = current.vertices;
+						copy.triangles = current.triangles;
+					}
+					copy.instanceOf = this;
+					current = copy;
+				}
+				return current;
+			}
+			set { current = value; }
+		}
+	}
+
+	public struct CombineInstance
+	{
+		public Mesh mesh { get; set; }
+		public Matrix4x4 transform { get; set; }
+	}
+}
