@@ -86,7 +86,7 @@ public class MyEventHandler : EventHandler
 			return ;
 
 		InAppType inAppType = (data.purchaseState == "0" ? InAppType.InAppRestored : (data.purchaseState == "2" ? InAppType.InAppCanceled : InAppType.InAppBuyed));
-		bool success = (inAppType == InAppType.InAppBuyed);
+		bool success = (inAppType == InAppType.InAppBuyed || inAppType == InAppType.InAppRestored);
 		PluginScript.Instance.transaction (success, inAppType, data.productId);
     }
 }
