@@ -15,6 +15,8 @@ public class BuilderItem : MonoBehaviour {
 	/// no level unlocks it, only buying all items does.
 	/// </summary>
 	private void checkBonusLevelMin() {
+		// Read afresh each time, so a refund locks a bought item again.
+		isLocked=true;
 		unlockMinimumLevel = BonusItemManager.Instance.LevelNumToUnlock(itemType);
 		if (unlockMinimumLevel>-1 && unlockMinimumLevel<=LevelManager.Instance.topLevelNum()) {
 			isLocked=false;
