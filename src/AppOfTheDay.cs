@@ -8,7 +8,8 @@ public class AppOfTheDay : MonoBehaviour {
 
 	public GameObject look;
 
-	private string appKey = null;
+	// Static: the plugin says it once, and a Home built again later still shows it.
+	private static string appKey = null;
 
 	void Start() {
 		NGUITools.SetActive(look, appKey != null);

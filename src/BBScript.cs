@@ -134,7 +134,9 @@ public class BBScript : MonoBehaviour {
 				TweenRotate(GlobalEnums.enumDirectionRotate.bottomRight);
 				break;
 			case 7:
-				if (bbPosition == GlobalEnums.enumDirectionRotate.right)
+				if (bbPosition == GlobalEnums.enumDirectionRotate.right ||
+				    bbPosition == GlobalEnums.enumDirectionRotate.topRight ||
+				    bbPosition == GlobalEnums.enumDirectionRotate.bottomRight)
 					break;
 				TweenRotate(GlobalEnums.enumDirectionRotate.right);
 				break;

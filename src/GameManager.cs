@@ -538,7 +538,8 @@ public class GameManager : MonoBehaviour {
 			}
 			
 			
-			if(LevelManager.Instance.currentLevelIdx == 99){
+			// Only a challenge level ends a pack: arcade keeps the last challenge level index.
+			if(gameMode == GlobalEnums.enumGameMode.Challenge && LevelManager.Instance.currentLevelIdx == 99){
 				GamePanelManager.Instance.displayEndPack();
 				clearHint();
 			} else {

@@ -224,6 +224,8 @@ public class GlobalManager : MonoBehaviour {
     }
 
     public void addCounterBubbleTapped() {
+        // Goes on from the stored count, which nothing else reads back after a restart.
+        getCounterBubbleTapped();
         CounterBubbleTapped++;
         SecurePrefs.SetInt("CounterBubbleTapped", CounterBubbleTapped);
         PlayerPrefs.Save();
@@ -232,6 +234,7 @@ public class GlobalManager : MonoBehaviour {
     }
 
     public void addCounterArcadeLost() {
+        getCounterArcadeLost();
         CounterArcadeLost++;
         SecurePrefs.SetInt("CounterArcadeLost", CounterArcadeLost);
         PlayerPrefs.Save();

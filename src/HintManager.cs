@@ -47,10 +47,12 @@ public class HintManager : MonoBehaviour {
 	}
 
 	public void addHint(int packNum, int levelNum) {
-		if (!isAlreadyGivenHint(packNum, levelNum)) {
-			string given = SecurePrefs.GetString("givenHint", string.Empty);
-			SecurePrefs.SetString("givenHint", (given.Length > 0 ? given + "," : "") + hintName(packNum, levelNum));
+		// A hint given before replays for nothing.
+		if (isAlreadyGivenHint(packNum, levelNum)) {
+			return;
 		}
+		string given = SecurePrefs.GetString("givenHint", string.Empty);
+		SecurePrefs.SetString("givenHint", (given.Length > 0 ? given + "," : "") + hintName(packNum, levelNum));
 		// Only a free hint uses up the day's one.
 		if (!hasUnlimitedHints()) {
 			SecurePrefs.SetString("lastHintDate", today());

@@ -61,4 +61,29 @@ public static class Play {
 		click("ScrollItem(Clone)", pack - 1);
 		click("ScrollItem(Clone)", level - 1);
 	}
+
+	// Progress as the game keeps it: levels 1..top (counted across packs) won, so the next is open.
+	// Each pack is stored once, by setLevelScore on its last level won (a save per level is slow).
+	public static void reach(int top) {
+		LevelManager lm = LevelManager.Instance;
+		for (int n = 0; n < top; n++) {
+			int p = n / LevelManager.levelByPack, l = n % LevelManager.levelByPack;
+			if (l == LevelManager.levelByPack - 1 || n == top - 1) lm.setLevelScore(p, l, 0);
+			else lm.gamePref.packs[p].levels[l].unlocked = true;
+		}
+		lm.setTopLevelNum(top);
+	}
+
+	// Frames until no small bubble is in flight (the chain has ended).
+	public static void settle() {
+		for (int i = 0; i < 80 && GameManager.Instance.getRealActiveBubbleMinisCount() > 0; i++) Engine.Run(0.25f);
+	}
+
+	// Taps a challenge level's stored solution (the hint's cells), each after the last chain ended.
+	public static void solve(int pack, int level) {
+		foreach (LevelLoader.BBTouch t in LevelLoader.LoadLevel(pack, level - 1).solution) {
+			tap("BubbleBlast-" + (t.x - 1 + (t.y - 1) * 5));
+			settle();
+		}
+	}
 }
