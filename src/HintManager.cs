@@ -33,17 +33,13 @@ public class HintManager : MonoBehaviour {
 		return packNum + "-" + levelNum;
 	}
 
-	private bool hasUnlimitedHints() {
-		return GlobalManager.Instance.BoughtAllSolutions || SecurePrefs.GetInt("unlimitedHints", 0) == 1;
-	}
-
 	public bool isAlreadyGivenHint(int packNum, int levelNum) {
 		string given = SecurePrefs.GetString("givenHint", string.Empty);
 		return Array.IndexOf(given.Split(','), hintName(packNum, levelNum)) >= 0;
 	}
 
 	public bool CanGetHint() {
-		return hasUnlimitedHints() || SecurePrefs.GetString("lastHintDate", string.Empty) != today();
+		return GlobalManager.Instance.BoughtAllSolutions || SecurePrefs.GetString("lastHintDate", string.Empty) != today();
 	}
 
 	public void addHint(int packNum, int levelNum) {
@@ -54,7 +50,7 @@ public class HintManager : MonoBehaviour {
 		string given = SecurePrefs.GetString("givenHint", string.Empty);
 		SecurePrefs.SetString("givenHint", (given.Length > 0 ? given + "," : "") + hintName(packNum, levelNum));
 		// Only a free hint uses up the day's one.
-		if (!hasUnlimitedHints()) {
+		if (!GlobalManager.Instance.BoughtAllSolutions) {
 			SecurePrefs.SetString("lastHintDate", today());
 		}
 		PlayerPrefs.Save();

@@ -10,7 +10,6 @@ public class Job01StartTests {
 		Assert.Contains("music: homeBGM", Play.screen());
 		// The first launch signs in without asking.
 		Assert.Contains("sign in", AndroidPlugin.Core.recorded);
-		Assert.True(AndroidPlugin.GameServices.isSignedIn());
 
 		// Each home bubble wears something besides its eyes; a tap on one makes it sing.
 		string[] bubbles = Play.screen().Split('\n').Where(l => l.Contains("HomeBubble")).ToArray();

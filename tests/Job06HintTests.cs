@@ -7,8 +7,7 @@ public class Job06HintTests {
 	[Fact]
 	public void gameOverHintRestartsTheLevelWithOnlyTheHintedBubble() {
 		Play.start();
-		Play.openLevel(1, 1);
-		Play.solve(1, 1);
+		Play.win(1, 1);
 		Play.click("GoodJobNext");
 		Play.tap("BubbleBlast-12");
 		Play.click("GameOverHint");

@@ -7,9 +7,7 @@ public class Job07NewItemTests {
 	[Fact]
 	public void reachingAnItemsLevelShowsItBeforeGoodJob() {
 		Play.start();
-		Play.reach(9);
-		Play.openLevel(1, 10);
-		Play.solve(1, 10);
+		Play.win(1, 10);
 		string s = Play.screen();
 		Assert.Contains("[UIRootNewBonus] \"New item !\"", s);
 		Assert.DoesNotContain("[UIRootGoodJob]", s);

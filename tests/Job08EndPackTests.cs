@@ -6,9 +6,7 @@ public class Job08EndPackTests {
 	[Fact]
 	public void levelHundredShowsEndPackThenTheNextPackIsOpen() {
 		Play.start();
-		Play.reach(99);
-		Play.openLevel(1, 100);
-		Play.solve(1, 100);
+		Play.win(1, 100);
 		string s = Play.screen();
 		Assert.Contains("[UIRootEndPack] \"Congratulations !\" \"Pack 1 finished !\" \"Pack 2 unlocked !\"", s);
 		Assert.DoesNotContain("[UIRootGoodJob]", s);

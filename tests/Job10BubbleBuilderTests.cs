@@ -2,14 +2,16 @@ using UnityEngine;
 using Xunit;
 
 public class Job10BubbleBuilderTests {
-	// From Pause: the next page has the centre eye, put on; previous comes back; Play saves and
-	// returns to Pause; every bubble of the next level wears the saved look.
+	// From Pause: the builder opens on the centre eye's page; the page before has the crown, next
+	// comes back and the centre eye is put on; Play saves and returns to Pause; every bubble of
+	// the next level wears the saved look.
 	[Fact]
 	public void savedLookIsWornByEveryBubbleOfTheNextGrid() {
 		Play.start();
 		Play.openLevel(1, 1);
 		Play.click("GamePause");
 		Play.click("PauseBubbleBlastBuilder");
+		Play.click("previous");
 		Assert.True(Play.shows("BBItemCrown"));
 		Assert.False(Play.shows("BBEyeCenter"));
 		Play.click("next");

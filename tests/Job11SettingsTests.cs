@@ -24,6 +24,7 @@ public class Job11SettingsTests {
 		Assert.Contains("track: AskRestore/lvl/0000", Core.recorded);
 		Assert.False(GlobalManager.Instance.BoughtAllItems);
 		Assert.False(GlobalManager.Instance.BoughtAllSolutions);
+		Assert.Equal(0, SecurePrefs.GetInt("BoughtAllItems", 0));
 
 		Play.start(true);
 		Assert.Equal(0f, NGUITools.soundVolume);

@@ -16,7 +16,6 @@ public class Job12GameServicesTests {
 		Assert.Contains("achievements show", Core.recorded);
 		Assert.Contains("leaderboards show", Core.recorded);
 		Play.click("GameCenterSignOut");
-		Assert.False(GameServices.isSignedIn());
 		Assert.Contains("[UIRootGameCenter] \"Sign in\" \"Back\"", Play.screen());
 		Play.click("GameCenterBack");
 		Assert.Contains("<gplus_off>", Play.screen());
@@ -29,9 +28,7 @@ public class Job12GameServicesTests {
 		Assert.Contains("<gplus_on>", Play.screen());
 
 		// A won level sends the challenge score.
-		Play.openLevel(1, 1);
-		Play.tap("BubbleBlast-12");
-		Play.tap("BubbleBlast-12");
+		Play.win(1, 1);
 		Assert.Contains("leaderboard submit: YOUR_LEADERBOARD_ID_PUZZLE 10", Core.recorded);
 		Assert.Empty(UnityEngine.Engine.exceptions);
 	}

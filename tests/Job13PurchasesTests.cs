@@ -20,6 +20,8 @@ public class Job13PurchasesTests {
 		Play.openLevel(1, 1);
 		Play.click("GamePause");
 		Play.click("PauseBubbleBlastBuilder");
+		// The page before the first one shown: the 28 items locked at the start.
+		Play.click("previous");
 		Assert.Equal(28, locks());
 		Play.click("BBItemCrown");
 		Assert.Contains("\"Reach level 50 to unlock this item\"", Play.screen());

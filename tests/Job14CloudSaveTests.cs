@@ -4,21 +4,9 @@ using UnityEngine;
 using Xunit;
 
 public class Job14CloudSaveTests {
-	static string slot { get { return Play.prefs + ".cloud"; } }
-
-	static string cloud() {
-		return Encoding.Unicode.GetString(File.ReadAllBytes(slot));
-	}
-
 	// The cloud copy with another version on its first line (as another device would write it).
 	static void writeCloud(string text, int version) {
-		File.WriteAllBytes(slot, Encoding.Unicode.GetBytes(version + text.Substring(text.IndexOf('\n'))));
-	}
-
-	static void pause() {
-		Engine.ApplicationPause(true);
-		Engine.ApplicationPause(false);
-		Engine.Run(1f);
+		File.WriteAllBytes(Play.cloudSlot(), Encoding.Unicode.GetBytes(version + text.Substring(text.IndexOf('\n'))));
 	}
 
 	// Pausing uploads the synced prefs; a new install takes the newer cloud copy and shows its
@@ -26,11 +14,9 @@ public class Job14CloudSaveTests {
 	[Fact]
 	public void pauseSavesAndNewerCloudCopyReplacesLocalProgress() {
 		Play.start();
-		Play.openLevel(1, 1);
-		Play.tap("BubbleBlast-12");
-		Play.tap("BubbleBlast-12");
-		pause();
-		string saved = cloud();
+		Play.win(1, 1);
+		Play.pause();
+		string saved = Play.cloud();
 		int version = PlayerPrefs.GetInt("cloudversion");
 		Assert.StartsWith(version + "\n", saved);
 		Assert.Contains("\n3pWBKLK2X1O3+;" + PlayerPrefs.GetString("3pWBKLK2X1O3+") + "\n", saved);
@@ -46,8 +32,8 @@ public class Job14CloudSaveTests {
 
 		// The slot changed elsewhere with a lower version: the conflict keeps the local copy.
 		writeCloud(saved, 1);
-		pause();
-		Assert.StartsWith(PlayerPrefs.GetInt("cloudversion") + "\n", cloud());
+		Play.pause();
+		Assert.StartsWith(PlayerPrefs.GetInt("cloudversion") + "\n", Play.cloud());
 		Assert.Empty(Engine.exceptions);
 	}
 }

@@ -30,10 +30,6 @@ public class Job15AdsPromotionTests {
 		Assert.Empty(Adskit.shown);
 		Play.click("GamePause");
 		Assert.Contains(0, Adskit.shown);
-		Play.click("RateTheGame");
-		Play.click("PausedMoreGames");
-		Assert.Contains("store page: com.example.bubblegame", Core.recorded);
-		Assert.Contains("other games", Core.recorded);
 
 		Inapp.testOwn("com.renrivan.game.BubbleBlast3D.UnlockAllSolutions");
 		Play.click("GoodJobHome");

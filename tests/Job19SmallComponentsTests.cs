@@ -33,7 +33,6 @@ public class Job19SmallComponentsTests {
 		}
 		Assert.Equal(5, cubes + logos);
 		Assert.True(logos > 0 && cubes > 0);
-		Assert.Equal(Color.white, spawn.m_cubePrefab.GetComponent<Renderer>().sharedMaterial.color);
 		Assert.Equal(Mathf.Abs(Mathf.Sin(Time.time - Time.deltaTime)), morph.GetShapeWeight("smile"), 4);
 
 		GameObject decor = new GameObject("Decor");

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Text;
 using UnityEngine;
+using Xunit;
 
 // Starts the game as the player does and drives it the same way (its own click and tap).
 public static class Play {
@@ -62,6 +64,13 @@ public static class Play {
 		click("ScrollItem(Clone)", level - 1);
 	}
 
+	// Home -> Play -> arcade, opened by top level 20.
+	public static void arcade() {
+		LevelManager.Instance.setTopLevelNum(20);
+		click("Play");
+		click("GameModeArcade");
+	}
+
 	// Progress as the game keeps it: levels 1..top (counted across packs) won, so the next is open.
 	// Each pack is stored once, by setLevelScore on its last level won (a save per level is slow).
 	public static void reach(int top) {
@@ -84,6 +93,73 @@ public static class Play {
 		foreach (LevelLoader.BBTouch t in LevelLoader.LoadLevel(pack, level - 1).solution) {
 			tap("BubbleBlast-" + (t.x - 1 + (t.y - 1) * 5));
 			settle();
+		}
+	}
+
+	// A challenge level won for the first time: the levels before it reached, then it opened and solved.
+	public static void win(int pack, int level) {
+		reach((pack - 1) * LevelManager.levelByPack + level - 1);
+		openLevel(pack, level);
+		solve(pack, level);
+	}
+
+	// The app paused and resumed, as the player's pause and resume do.
+	public static void pause() {
+		Engine.ApplicationPause(true);
+		Engine.ApplicationPause(false);
+		Engine.Run(1f);
+	}
+
+	// The cloud slot the plugin keeps beside the prefs file, and its text (first line the version).
+	public static string cloudSlot() {
+		return prefs + ".cloud";
+	}
+
+	public static string cloud() {
+		return Encoding.Unicode.GetString(File.ReadAllBytes(cloudSlot()));
+	}
+}
+
+// Plays arcade grids as a player might.
+static class Arcade {
+	// The bubble with the most worth (state, then how many sides it can hit), or the least.
+	static BubbleBlastBase pick(bool most) {
+		BubbleBlastBase best = null;
+		int bestWorth = 0;
+		foreach (BubbleBlastBase b in GameManager.Instance.bubbles) {
+			bool l = false, r = false, u = false, d = false;
+			foreach (BubbleBlastBase o in GameManager.Instance.bubbles) {
+				int dx = o.bb.positionX - b.bb.positionX, dy = o.bb.positionY - b.bb.positionY;
+				if (dy == 0) { l |= dx < 0; r |= dx > 0; }
+				if (dx == 0) { u |= dy < 0; d |= dy > 0; }
+			}
+			int worth = (int)b.bb.state * 10 + (l ? 1 : 0) + (r ? 1 : 0) + (u ? 1 : 0) + (d ? 1 : 0);
+			if (best == null || (most ? worth > bestWorth : worth < bestWorth)) { best = b; bestWorth = worth; }
+		}
+		return best;
+	}
+
+	// Taps until Good Job; a lost grid starts again from Game Over. Returns the games lost.
+	public static int win() {
+		int lost = 0;
+		while (GameManager.Instance.bubbles.Count > 0) {
+			if (Play.screen().Contains("[UIRootGameOver]")) {
+				Assert.True(++lost < 40);
+				Play.click("GoodJobReload");
+			}
+			Program.tap(pick(true).name, 0);
+			Engine.Run(0.2f);
+			Play.settle();
+		}
+		Engine.Run(0.2f);
+		return lost;
+	}
+
+	// The smallest bubble each time (nothing bursts) until Game Over.
+	public static void lose() {
+		while (!Play.screen().Contains("[UIRootGameOver]")) {
+			Program.tap(pick(false).name, 0);
+			Engine.Run(0.2f);
 		}
 	}
 }

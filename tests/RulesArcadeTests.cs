@@ -1,15 +1,9 @@
 using UnityEngine;
 using Xunit;
 
-// The arcade's touch budget: 10 to start, +2 a level up to 10, +1 at combos of 3, 8, 16 and 24.
+// The arcade: its lock, lost games, and the touch budget (10 to start, +2 a level up to 10, +1 at
+// combos of 3, 8, 16 and 24).
 public class RulesArcadeTests {
-	static void arcade() {
-		Play.start();
-		LevelManager.Instance.setTopLevelNum(20);
-		Play.click("Play");
-		Play.click("GameModeArcade");
-	}
-
 	// The level is won as the game ends one: Good Job, then its Next button.
 	static void nextWithTouchesLeft(int left) {
 		GameManager.Instance.touchLeftCount = left;
@@ -18,9 +12,46 @@ public class RulesArcadeTests {
 		Play.click("GoodJobNext");
 	}
 
+	// Below top level 20 the arcade button wears its lock and explains itself; at 20 it opens.
+	[Fact]
+	public void lockedUntilTopLevelTwenty() {
+		Play.start();
+		LevelManager.Instance.setTopLevelNum(19);
+		Play.click("Play");
+		Assert.Contains("<Lock>", Play.screen());
+		Play.click("GameModeArcade");
+		Assert.Contains("[UIRootDialog] \"Finish 20 puzzles to unlock the Arcade mode\"", Play.screen());
+		Assert.DoesNotContain("[UIRootGameHUD]", Play.screen());
+		Play.click("DialogClose");
+		LevelManager.Instance.setTopLevelNum(20);
+		Play.click("GameTypeBack");
+		Play.click("Play");
+		Assert.DoesNotContain("<Lock>", Play.screen());
+		Play.click("GameModeArcade");
+		Assert.Contains("\"Level : 1\"", Play.screen());
+		Assert.Empty(Engine.exceptions);
+	}
+
+	// A lost arcade game (no hint there) is counted and kept; reload starts over from level 1.
+	[Fact]
+	public void lostGamesAreCountedAndReloadStartsOver() {
+		Play.start();
+		Play.arcade();
+		Arcade.lose();
+		Assert.False(Play.shows("GameOverHint"));
+		Assert.Equal(1, GlobalManager.Instance.getCounterArcadeLost());
+		Play.click("GoodJobReload");
+		Assert.Contains("\"Level : 1\" \"Score : 0\" \"Combo : 0\" \"Touches left : 10\"", Play.screen());
+		Arcade.lose();
+		Play.start(true);
+		Assert.Equal(2, GlobalManager.Instance.getCounterArcadeLost());
+		Assert.Empty(Engine.exceptions);
+	}
+
 	[Fact]
 	public void touchesCarryOverPlusTwoCappedAtTen() {
-		arcade();
+		Play.start();
+		Play.arcade();
 		Assert.Contains("\"Level : 1\"", Play.screen());
 		Assert.Contains("\"Touches left : 10\"", Play.screen());
 		nextWithTouchesLeft(5);
@@ -33,7 +64,8 @@ public class RulesArcadeTests {
 
 	[Fact]
 	public void comboTouchesAtThreeEightSixteenTwentyFourOnlyInArcade() {
-		arcade();
+		Play.start();
+		Play.arcade();
 		GameManager gm = GameManager.Instance;
 		gm.touchLeftCount = 3;
 		gm.ItemTouched();

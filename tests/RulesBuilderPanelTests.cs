@@ -20,6 +20,7 @@ public class RulesBuilderPanelTests {
 		Play.click("GoodJobNext");
 		Play.tap("BubbleBlast-12");
 		Play.click("GameOverBubbleBlastBuilder");
+		Play.click("previous");
 		Play.click("BBItemCrown");
 		Assert.Contains("[UIRootItemBonusLocked] \"Item locked\" \"Reach level 50 to unlock this item\"", Play.screen());
 		Play.click("BuyAllItems");

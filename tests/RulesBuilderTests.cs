@@ -97,6 +97,7 @@ public class RulesBuilderTests {
 		Assert.Contains(enumBubbleItem.BBItemCrown, GameManager.Instance.BuilderBubble.bbProperties.getBubbleBuilderItemListAllowed());
 		Play.click("Play");
 		Play.click("PauseBubbleBlastBuilder");
+		Play.click("previous");
 		Play.click("BBItemCrown");
 		Assert.Contains(enumBubbleItem.BBItemCrown, worn());
 		// Buying all items opens every level.

@@ -6,9 +6,7 @@ public class RulesEndPackTests {
 	[Fact]
 	public void lastPackUnlocksNothingAndTheBackKeyGoesOn() {
 		Play.start();
-		Play.reach(199);
-		Play.openLevel(2, 100);
-		Play.solve(2, 100);
+		Play.win(2, 100);
 		string s = Play.screen();
 		Assert.Contains("[UIRootEndPack] \"Congratulations !\" \"Pack 2 finished !\"\n", s);
 		Assert.DoesNotContain("Pack 3", s);
@@ -26,8 +24,7 @@ public class RulesEndPackTests {
 		Play.openLevel(1, 100);
 		Play.click("GamePause");
 		Play.click("GoodJobHome");
-		Play.click("Play");
-		Play.click("GameModeArcade");
+		Play.arcade();
 		Arcade.win();
 		string s = Play.screen();
 		Assert.Contains("[UIRootGoodJob]", s);

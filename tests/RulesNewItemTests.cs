@@ -7,9 +7,7 @@ public class RulesNewItemTests {
 	[Fact]
 	public void anItemShowsOnlyWhenItsLevelIsFirstReached() {
 		Play.start();
-		Play.reach(9);
-		Play.openLevel(1, 10);
-		Play.solve(1, 10);
+		Play.win(1, 10);
 		Assert.Contains("[UIRootNewBonus]", Play.screen());
 		Play.key();
 		Assert.Contains("[UIRootGoodJob]", Play.screen());

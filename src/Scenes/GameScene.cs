@@ -7,7 +7,7 @@ public static class GameScene {
 
 	public static void build() {
 		Transform prefabs = SceneKit.prefabHolder("Prefabs");
-		GameObject bubblePrefab = makeBubblePrefab(prefabs);
+		GameObject bubblePrefab = bubble("BubbleBlast", prefabs, true).gameObject;
 		GameObject miniPrefab = SceneKit.drawn("bbMini", prefabs, "BBRed", Vector3.zero).gameObject;
 		miniPrefab.AddComponent<BBMini>();
 		// The burst is particles in the game: nothing to draw here.
@@ -48,7 +48,7 @@ public static class GameScene {
 		gm.bubblesPanel = SceneKit.obj("PanelBubbles", game).AddComponent<UIPanel>();
 		gm.HintBackground = SceneKit.sprite(game, "HintBackground", "black", new Vector3(0f, 0f, -50f)).gameObject;
 		GameObject comic = SceneKit.sprite(game, "TouchMeComicBubble", "comicBubble", new Vector3(-100f, 300f, -10f)).gameObject;
-		comic.AddComponent<ComicBubble>().LabelTouchMe = SceneKit.label(comic.transform, "LabelTouchMe", "Touch me !", Vector3.zero);
+		comic.AddComponent<ComicBubble>().LabelTouchMe = SceneKit.label(comic.transform, "LabelTouchMe", TextManager.GetText("Touch me !"), Vector3.zero);
 		comic.SetActive(false);
 		gm.TouchMeComicBubble = comic;
 
@@ -94,11 +94,11 @@ public static class GameScene {
 		pm.UIRootHint = panel("UIRootHint", "Hint");
 		Transform hint = pm.UIRootHint.transform;
 		pm.HintUseGroup = SceneKit.obj("HintUseGroup", hint);
-		SceneKit.label(pm.HintUseGroup.transform, "LabelHintUse", "Use your free hint of the day ?", new Vector3(0f, 150f, 0f));
+		SceneKit.label(pm.HintUseGroup.transform, "LabelHintUse", TextManager.GetText("Use your free hint of the day ?"), new Vector3(0f, 150f, 0f));
 		gameButton(pm.HintUseGroup.transform, enumGameButtonType.UseHintYes, new Vector3(-100f, 60f, 0f));
 		gameButton(pm.HintUseGroup.transform, enumGameButtonType.UseHintNo, new Vector3(100f, 60f, 0f));
 		pm.HintBuyGroup = SceneKit.obj("HintBuyGroup", hint);
-		SceneKit.label(pm.HintBuyGroup.transform, "LabelHintBuy", "No free hint left today", new Vector3(0f, 150f, 0f));
+		SceneKit.label(pm.HintBuyGroup.transform, "LabelHintBuy", TextManager.GetText("No free hint left today"), new Vector3(0f, 150f, 0f));
 		gameButton(pm.HintBuyGroup.transform, enumGameButtonType.BuyUnlimitedHints, new Vector3(0f, 60f, 0f));
 		gameButton(pm.HintBuyGroup.transform, enumGameButtonType.WatchVideoRewardForHint, new Vector3(0f, -20f, 0f));
 		gameButton(hint, enumGameButtonType.BackButtonFromHint, new Vector3(0f, -200f, 0f));
@@ -124,13 +124,9 @@ public static class GameScene {
 		buildBuilder(gm, pm.UIRootBuilder.transform);
 	}
 
-	// The bubble the grid, the builder and the home carousel are made of.
-	public static GameObject makeBubblePrefab(Transform holder) {
-		return bubble("BubbleBlast", holder, true).gameObject;
-	}
-
-	// Base (scale, grow and turn tweens, idle animation), the body that is tapped and coloured,
-	// and every item on its mark. Only the grid's bubbles are tappable.
+	// The bubble the grid, the builder and the home carousel are made of: base (scale, grow and
+	// turn tweens, idle animation), the body that is tapped and coloured, and every item on its
+	// mark. Only the grid's and the home bubbles are tappable.
 	public static BubbleBlastBase bubble(string name, Transform parent, bool tappable) {
 		GameObject go = SceneKit.obj(name, parent);
 		BubbleBlastBase bbBase = go.AddComponent<BubbleBlastBase>();
@@ -295,20 +291,19 @@ public static class GameScene {
 		return it;
 	}
 
-	static Animation animation(GameObject go, string clipName) {
+	static void animation(GameObject go, string clipName) {
 		Animation a = go.AddComponent<Animation>();
 		AnimationClip c = new AnimationClip();
 		c.name = clipName;
 		a.AddClip(c, clipName);
 		a.clip = c;
-		return a;
 	}
 
 	// A screen over the game: a UIRoot with its title, hidden until shown.
 	static UIRoot panel(string name, string title) {
 		UIRoot r = SceneKit.root(name);
 		if (title != "") {
-			SceneKit.label(r.transform, "Title", title, new Vector3(0f, 300f, 0f));
+			SceneKit.label(r.transform, "Title", TextManager.GetText(title), new Vector3(0f, 300f, 0f));
 		}
 		r.gameObject.SetActive(false);
 		return r;
@@ -329,9 +324,7 @@ public static class GameScene {
 		SceneKit.obj("BuilderManager", root).AddComponent<BuilderManager>().BubbleBlastBuilder = builderBubble;
 
 		PanelItemBuilder items = SceneKit.obj("PanelItemBuilder", root).AddComponent<PanelItemBuilder>();
-		items.currentPage = 0;
 		gm.BuilderPanel = items;
-		int perPage = GlobalVars.BuilderColMax * GlobalVars.BuilderRowMax;
 		int index = 0;
 		foreach (enumBubbleItem e in System.Enum.GetValues(typeof(enumBubbleItem))) {
 			// The item lists leave this one out ("not correct item"), so it gets no button.
@@ -342,9 +335,8 @@ public static class GameScene {
 			b.GetComponent<BoxCollider>().size = new Vector3(64f, 64f, 1f);
 			b.AddComponent<UISprite>().spriteName = e.ToString();
 			b.AddComponent<BuilderItem>().itemType = e;
-			BuilderButtonItem place = b.AddComponent<BuilderButtonItem>();
-			place.buttonIndex = index;
-			place.placeMe(index / perPage * perPage);
+			// PanelItemBuilder places the buttons of its page.
+			b.AddComponent<BuilderButtonItem>().buttonIndex = index;
 			index++;
 		}
 

@@ -193,7 +193,6 @@ public static class HomeScene {
 			BubbleBlastBase b = GameScene.bubble("HomeBubble" + (i + 1), c.transform, true);
 			b.isHomePageBubble = true;
 			b.transform.localPosition = new Vector3(-2 + 2 * i, 0, 0);
-			c.bubbles.Add(b);
 		}
 		return c;
 	}

@@ -14,20 +14,16 @@ public static class SceneKit {
 	}
 
 	public static GameObject obj(string name, Transform parent) {
-		return obj(name, parent, Vector3.zero, Vector3.one);
+		return obj(name, parent, Vector3.zero);
 	}
 
 	public static GameObject obj(string name, Transform parent, Vector3 localPosition) {
-		return obj(name, parent, localPosition, Vector3.one);
-	}
-
-	public static GameObject obj(string name, Transform parent, Vector3 localPosition, Vector3 localScale) {
 		GameObject go = new GameObject(name);
 		if (parent != null) {
 			go.transform.parent = parent;
 		}
 		go.transform.localPosition = localPosition;
-		go.transform.localScale = localScale;
+		go.transform.localScale = Vector3.one;
 		return go;
 	}
 

@@ -37,12 +37,12 @@ public class PubAndroid
 	public AdPos posY;
 }
 
-public enum AdProvider { AdMob, MoPub, InMobi }
+public enum AdProvider { AdMob }
 
 public enum AdType { SMARTBANNER, LEADERBOARD, BANNER }
 
 [Flags]
-public enum AdPos { None = 0, Left = 1, CenterHorizontal = 2, Right = 4, Top = 8, CenterVertical = 16, Bottom = 32 }
+public enum AdPos { CenterHorizontal = 2, Bottom = 32 }
 
 public static class PubChooser
 {
@@ -51,7 +51,6 @@ public static class PubChooser
 	// By the screen's diagonal in inches: under 6 a phone, under 9 a small tablet.
 	public static DeviceType getDeviceType ()
 	{
-		if (Screen.dpi <= 0f) return DeviceType.Phone;
 		float w = Screen.width / Screen.dpi;
 		float h = Screen.height / Screen.dpi;
 		float inches = Mathf.Sqrt(w * w + h * h);

@@ -3,30 +3,23 @@ using UnityEngine;
 
 public static class NGUITools
 {
-	static float mGlobalVolume = 1f;
 	static AudioSource mSource;
 
 	// The last clip played, for the player and the tests (there is no sound here).
 	public static AudioClip lastPlayedClip;
 
-	public static float soundVolume { get { return mGlobalVolume; } set { mGlobalVolume = value; } }
+	public static float soundVolume { get; set; } = 1f;
 
 	public static AudioSource PlaySound (AudioClip clip)
 	{
-		return PlaySound(clip, 1f);
-	}
-
-	public static AudioSource PlaySound (AudioClip clip, float volume)
-	{
-		volume *= soundVolume;
-		if (clip == null || volume <= 0.01f) return null;
+		if (clip == null || soundVolume <= 0.01f) return null;
 		if (mSource == null) {
 			GameObject go = new GameObject("NGUITools sound");
 			Object.DontDestroyOnLoad(go);
 			mSource = go.AddComponent<AudioSource>();
 		}
 		mSource.clip = clip;
-		mSource.volume = volume;
+		mSource.volume = soundVolume;
 		mSource.Play();
 		lastPlayedClip = clip;
 		return mSource;

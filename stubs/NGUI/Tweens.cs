@@ -4,7 +4,7 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-	public enum Method { Linear, EaseIn, EaseOut, EaseInOut, BounceIn, BounceOut }
+	public enum Method { Linear, EaseInOut, BounceIn, BounceOut }
 
 	public Method method = Method.Linear;
 	public bool ignoreTimeScale = true;
@@ -43,8 +43,6 @@ public abstract class UITweener : MonoBehaviour
 	{
 		float val = factor;
 		switch (method) {
-			case Method.EaseIn: val = 1f - (float)Math.Sin(0.5 * Math.PI * (1f - val)); break;
-			case Method.EaseOut: val = (float)Math.Sin(0.5 * Math.PI * val); break;
 			case Method.EaseInOut: val = val - (float)(Math.Sin(val * 2 * Math.PI) / (2 * Math.PI)); break;
 			case Method.BounceIn: val = bounce(val); break;
 			case Method.BounceOut: val = 1f - bounce(1f - val); break;

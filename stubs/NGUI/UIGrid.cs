@@ -1,5 +1,4 @@
 // Stands in for NGUI 2.x UIGrid: lays its active children out in rows of cells.
-using System.Collections.Generic;
 using UnityEngine;
 
 public class UIGrid : MonoBehaviour
@@ -8,8 +7,6 @@ public class UIGrid : MonoBehaviour
 	public float cellWidth = 200f;
 	public float cellHeight = 200f;
 	public bool repositionNow = false;
-	public bool sorted = false;
-	public bool hideInactive = true;
 
 	bool mAgain = false;
 
@@ -33,15 +30,9 @@ public class UIGrid : MonoBehaviour
 
 	public void Reposition ()
 	{
-		List<Transform> list = new List<Transform>();
-		for (int i = 0; i < transform.childCount; ++i) {
-			Transform t = transform.GetChild(i);
-			if (!hideInactive || t.gameObject.activeSelf) list.Add(t);
-		}
-		if (sorted) list.Sort((a, b) => string.CompareOrdinal(a.name, b.name));
-
 		int x = 0, y = 0;
-		foreach (Transform t in list) {
+		foreach (Transform t in transform) {
+			if (!t.gameObject.activeSelf) continue;
 			t.localPosition = new Vector3(cellWidth * x, -cellHeight * y, t.localPosition.z);
 			if (++x >= maxPerLine && maxPerLine > 0) {
 				x = 0;

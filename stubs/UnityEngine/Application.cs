@@ -3,11 +3,10 @@ using System;
 
 namespace UnityEngine {
 	public static class Application {
-		const string languageCodes = "af Afrikaans ar Arabic eu Basque be Belarusian bg Bulgarian ca Catalan zh Chinese cs Czech "
-			+ "da Danish nl Dutch en English et Estonian fo Faroese fi Finnish fr French de German el Greek he Hebrew "
-			+ "hu Hungarian is Icelandic id Indonesian it Italian ja Japanese ko Korean lv Latvian lt Lithuanian "
-			+ "nb Norwegian nn Norwegian no Norwegian pl Polish pt Portuguese ro Romanian ru Russian sr SerboCroatian "
-			+ "hr SerboCroatian sk Slovak sl Slovenian es Spanish sv Swedish th Thai tr Turkish uk Ukrainian vi Vietnamese";
+		// The device languages the game has texts for; any other is Unknown.
+		const string languageCodes = "zh Chinese cs Czech en English fi Finnish fr French de German el Greek id Indonesian "
+			+ "it Italian ja Japanese ko Korean lt Lithuanian nb Norwegian nn Norwegian no Norwegian pl Polish pt Portuguese "
+			+ "ro Romanian ru Russian sr SerboCroatian hr SerboCroatian es Spanish sv Swedish tr Turkish";
 
 		// Takes effect at the end of the frame (Engine.Step).
 		public static void LoadLevel(string name) { Engine.pendingLevel = name; }

@@ -5,17 +5,13 @@ namespace UnityEngine
 	{
 		AudioClip currentClip;
 		float vol = 1f;
-		float pitchValue = 1f;
 		bool looping;
 		bool playing;
 		float startedAt;
 
 		public AudioClip clip { get { return currentClip; } set { currentClip = value; } }
 		public float volume { get { return vol; } set { vol = Mathf.Clamp01(value); } }
-		public float pitch { get { return pitchValue; } set { pitchValue = value; } }
 		public bool loop { get { return looping; } set { looping = value; } }
-		public bool mute { get; set; }
-		public bool playOnAwake { get; set; } = true;
 
 		public void Play()
 		{
@@ -25,18 +21,12 @@ namespace UnityEngine
 
 		public void Stop() { playing = false; }
 
-		public void PlayOneShot(AudioClip c) { PlayOneShot(c, 1f); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { lastOneShot = c; }
-
-		// The last clip given to PlayOneShot, so a test can tell what sounded.
-		public AudioClip lastOneShot { get; private set; }
-
 		// A non-looping clip stops by itself at its end (in scaled game time).
 		public bool isPlaying
 		{
 			get
 			{
-				if (playing && !looping && currentClip != null && Time.time - startedAt >= currentClip.length / Mathf.Max(pitchValue, 0.01f))
+				if (playing && !looping && currentClip != null && Time.time - startedAt >= currentClip.length)
 					playing = false;
 				return playing;
 			}
@@ -45,19 +35,15 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
-		public int samples { get; private set; }
-		public int channels { get; private set; }
-		public int frequency { get; private set; }
-		public float length { get { return frequency > 0 ? (float)samples / frequency : 0f; } }
+		// In seconds.
+		public float length { get; private set; }
 
 		// A silent clip.
 		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
 		{
 			AudioClip c = new AudioClip();
 			c.name = name;
-			c.samples = lengthSamples;
-			c.channels = channels;
-			c.frequency = frequency;
+			c.length = frequency > 0 ? (float)lengthSamples / frequency : 0f;
 			return c;
 		}
 	}

@@ -7,8 +7,6 @@ namespace UnityEngine {
 		public float orthographicSize = 5f;
 		public float fieldOfView = 60f;
 		public float nearClipPlane = 0.3f;
-		public float farClipPlane = 1000f;
-		public float depth;
 		float fixedAspect = -1f;
 
 		// Screen width / height unless a script set it.

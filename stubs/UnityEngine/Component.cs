@@ -1,5 +1,4 @@
 // Stands in for UnityEngine.Component, Behaviour and MonoBehaviour (lifecycle driven by Engine).
-using System;
 using System.Collections;
 using System.Reflection;
 
@@ -20,25 +19,9 @@ namespace UnityEngine {
 			set { if (owner != null) owner.name = value; else base.name = value; }
 		}
 
-		public string tag {
-			get { return owner.tag; }
-			set { owner.tag = value; }
-		}
-
 		public T GetComponent<T>() { return owner.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return owner.GetComponent(type); }
-		public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) { return owner.GetComponentsInChildren<T>(includeInactive); }
 
-		public void SendMessage(string methodName) { owner.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, SendMessageOptions options) { owner.SendMessage(methodName, options); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
-
-		public void BroadcastMessage(string methodName) { owner.BroadcastMessage(methodName); }
-		public void BroadcastMessage(string methodName, object parameter) { owner.BroadcastMessage(methodName, parameter); }
 		public void BroadcastMessage(string methodName, SendMessageOptions options) { owner.BroadcastMessage(methodName, options); }
 		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { owner.BroadcastMessage(methodName, parameter, options); }
 	}
@@ -54,8 +37,6 @@ namespace UnityEngine {
 				if (gameObject != null) Engine.refreshComponent(this);
 			}
 		}
-
-		public bool isActiveAndEnabled { get { return isEnabled && gameObject != null && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour {
@@ -74,7 +55,5 @@ namespace UnityEngine {
 			}
 			return StartCoroutine((IEnumerator)Engine.invoke(this, m, null));
 		}
-
-		public void StopAllCoroutines() { Engine.stopCoroutines(this); }
 	}
 }

@@ -14,10 +14,10 @@ namespace UnityEngine {
 		internal readonly MonoBehaviour owner;
 		internal readonly IEnumerator routine;
 		internal bool done;
-		// What the routine waits for: a frame number, a game time, or a WWW/Coroutine to finish.
+		// What the routine waits for: a frame number, a game time, or a WWW to finish.
 		internal int resumeFrame;
 		internal float resumeTime;
-		internal object waitFor;
+		internal WWW waitFor;
 
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine) {
 			this.owner = owner;

@@ -40,7 +40,6 @@ namespace UnityEngine {
 			Input.fire1Up = false;
 			Input.pointer = Vector3.zero;
 			Time.time = 0f;
-			Time.realtimeSinceStartup = 0f;
 			Time.timeScale = 1f;
 			Application.loadedLevelName = null;
 			quitRequested = false;
@@ -97,11 +96,11 @@ namespace UnityEngine {
 			runStarts();
 			MonoBehaviour[] all = behaviours.ToArray();
 			foreach (MonoBehaviour mb in all) {
-				if (mb.live && mb.started && !mb.destroyed) call(mb, hooks(mb).update);
+				if (mb.live && mb.started && !mb.destroyed) call(mb, "Update");
 			}
 			advanceCoroutines();
 			foreach (MonoBehaviour mb in all) {
-				if (mb.live && mb.started && !mb.destroyed) call(mb, hooks(mb).lateUpdate);
+				if (mb.live && mb.started && !mb.destroyed) call(mb, "LateUpdate");
 			}
 
 			applyDestroys();
@@ -115,7 +114,6 @@ namespace UnityEngine {
 			Input.keysDown.Clear();
 			Input.fire1Up = false;
 			Time.time += Time.deltaTime;
-			Time.realtimeSinceStartup += frameTime;
 			frame++;
 		}
 
@@ -128,7 +126,7 @@ namespace UnityEngine {
 					if (mb.started || !mb.live || mb.destroyed) continue;
 					mb.started = true;
 					again = true;
-					object r = call(mb, hooks(mb).start);
+					object r = call(mb, "Start");
 					if (r is IEnumerator routine) startCoroutine(mb, routine);
 				}
 			}
@@ -160,27 +158,7 @@ namespace UnityEngine {
 
 		// --- lifecycle -------------------------------------------------------------------------
 
-		class Hooks {
-			public MethodInfo awake, onEnable, onDisable, start, update, lateUpdate, onDestroy;
-		}
-
-		static readonly Dictionary<Type, Hooks> hookCache = new Dictionary<Type, Hooks>();
 		static readonly Dictionary<(Type, string, int), MethodInfo> methodCache = new Dictionary<(Type, string, int), MethodInfo>();
-
-		static Hooks hooks(MonoBehaviour mb) {
-			Type t = mb.GetType();
-			Hooks h;
-			if (!hookCache.TryGetValue(t, out h)) {
-				h = new Hooks {
-					awake = findMethod(t, "Awake", 0), onEnable = findMethod(t, "OnEnable", 0),
-					onDisable = findMethod(t, "OnDisable", 0), start = findMethod(t, "Start", 0),
-					update = findMethod(t, "Update", 0), lateUpdate = findMethod(t, "LateUpdate", 0),
-					onDestroy = findMethod(t, "OnDestroy", 0)
-				};
-				hookCache[t] = h;
-			}
-			return h;
-		}
 
 		// The most derived method of that name and parameter count, any visibility, below MonoBehaviour.
 		internal static MethodInfo findMethod(Type type, string name, int paramCount) {
@@ -199,7 +177,11 @@ namespace UnityEngine {
 			return found;
 		}
 
-		static object call(MonoBehaviour mb, MethodInfo m) { return m == null ? null : invoke(mb, m, null); }
+		// A lifecycle method (Awake, Start, Update, ...) the behaviour has, if any.
+		static object call(MonoBehaviour mb, string name) {
+			MethodInfo m = findMethod(mb.GetType(), name, 0);
+			return m == null ? null : invoke(mb, m, null);
+		}
 
 		internal static object invoke(object target, MethodInfo m, object[] args) {
 			try {
@@ -233,47 +215,38 @@ namespace UnityEngine {
 			bool active = mb.gameObject.activeInHierarchy;
 			if (active && !mb.awoken) {
 				mb.awoken = true;
-				call(mb, hooks(mb).awake);
+				call(mb, "Awake");
 				if (mb.destroyed) return;
 				active = mb.gameObject.activeInHierarchy;
 			}
 			bool live = active && mb.enabled;
 			if (live && !mb.live) {
 				mb.live = true;
-				call(mb, hooks(mb).onEnable);
+				call(mb, "OnEnable");
 			} else if (!live && mb.live) {
 				mb.live = false;
-				call(mb, hooks(mb).onDisable);
+				call(mb, "OnDisable");
 			}
 			if (!active) stopCoroutines(mb);
 		}
 
-		internal static void sendMessage(GameObject go, string name, object arg, bool hasArg, bool broadcast, SendMessageOptions options) {
-			if (!sendTo(go, name, arg, hasArg, broadcast) && options == SendMessageOptions.RequireReceiver) {
-				Debug.LogError("SendMessage " + name + " has no receiver!");
-			}
-		}
-
-		static bool sendTo(GameObject go, string name, object arg, bool hasArg, bool broadcast) {
-			bool received = false;
+		// Every caller passes DontRequireReceiver: an object without the method is passed over.
+		internal static void sendMessage(GameObject go, string name, object arg, bool hasArg, bool broadcast) {
 			foreach (Component c in go.components.ToArray()) {
 				if (!(c is MonoBehaviour) || c.destroyed) continue;
 				Type t = c.GetType();
 				MethodInfo m = hasArg ? findMethod(t, name, 1) : null;
 				if (m != null && (arg == null ? !m.GetParameters()[0].ParameterType.IsValueType : m.GetParameters()[0].ParameterType.IsInstanceOfType(arg))) {
 					invoke(c, m, new object[] { arg });
-					received = true;
 				} else if ((m = findMethod(t, name, 0)) != null) {
 					invoke(c, m, null);
-					received = true;
 				}
 			}
 			if (broadcast) {
 				foreach (Transform child in go.transform.children.ToArray()) {
-					if (!child.destroyed && child.gameObject.activeInHierarchy && sendTo(child.gameObject, name, arg, hasArg, true)) received = true;
+					if (!child.destroyed && child.gameObject.activeInHierarchy) sendMessage(child.gameObject, name, arg, hasArg, true);
 				}
 			}
-			return received;
 		}
 
 		// --- destruction -----------------------------------------------------------------------
@@ -302,14 +275,10 @@ namespace UnityEngine {
 				Transform parent = go.transform.parentTransform;
 				if (parent != null) parent.children.Remove(go.transform);
 				markDestroyed(go);
-			} else if (obj is Transform) {
-				Debug.LogError("Destroying the transform component is not permitted; destroy the GameObject instead.");
 			} else if (obj is Component c) {
 				if (c is MonoBehaviour mb) notifyDestroy(mb);
 				c.gameObject.components.Remove(c);
 				c.destroyed = true;
-			} else {
-				obj.destroyed = true;
 			}
 		}
 
@@ -323,11 +292,7 @@ namespace UnityEngine {
 		static void notifyDestroy(MonoBehaviour mb) {
 			if (mb.live) {
 				mb.live = false;
-				call(mb, hooks(mb).onDisable);
-			}
-			if (mb.awoken && !mb.destroyed) {
-				mb.awoken = false;
-				call(mb, hooks(mb).onDestroy);
+				call(mb, "OnDisable");
 			}
 			stopCoroutines(mb);
 		}
@@ -365,9 +330,7 @@ namespace UnityEngine {
 					co.done = true;
 					continue;
 				}
-				if (co.waitFor is WWW www ? !www.isDone
-					: co.waitFor is Coroutine other ? !other.done
-					: frame < co.resumeFrame || Time.time < co.resumeTime) continue;
+				if (co.waitFor != null ? !co.waitFor.isDone : frame < co.resumeFrame || Time.time < co.resumeTime) continue;
 				resume(co);
 			}
 			coroutines.RemoveAll(co => co.done);
@@ -386,7 +349,7 @@ namespace UnityEngine {
 				return;
 			}
 			object y = co.routine.Current;
-			co.waitFor = y is WWW || y is Coroutine ? y : null;
+			co.waitFor = y as WWW;
 			co.resumeFrame = frame + 1;
 			co.resumeTime = y is WaitForSeconds w ? Time.time + w.seconds : 0f;
 		}
@@ -398,7 +361,7 @@ namespace UnityEngine {
 			GameObject copy = cloneTree(original, null, map);
 			copy.name = original.name + "(Clone)";
 			foreach (KeyValuePair<Object, Object> p in map) {
-				if (p.Key is Component c && !(c is Transform)) copyFields(c, p.Value, map);
+				if (p.Key is Component c && !(c is Transform)) copyFields(c, (Component)p.Value, map);
 			}
 			refreshTree(copy);
 			return wanted != null ? map[wanted] : copy;
@@ -407,7 +370,6 @@ namespace UnityEngine {
 		static GameObject cloneTree(GameObject original, Transform parent, Dictionary<Object, Object> map) {
 			GameObject go = new GameObject(original.name);
 			go.tag = original.tag;
-			go.layer = original.layer;
 			go.setActiveQuiet(original.activeSelf);
 			map[original] = go;
 			map[original.transform] = go.transform;
@@ -429,17 +391,18 @@ namespace UnityEngine {
 		static readonly Dictionary<Type, FieldInfo[]> fieldCache = new Dictionary<Type, FieldInfo[]>();
 
 		// A MonoBehaviour copies what Unity serializes: public fields and [SerializeField] ones, of
-		// serializable types. A built-in stand-in copies every field it declares.
+		// serializable types. A built-in stand-in copies every field it declares but [NonSerialized] ones.
 		static FieldInfo[] copiedFields(Type type) {
 			FieldInfo[] fields;
 			if (fieldCache.TryGetValue(type, out fields)) return fields;
-			bool script = typeof(MonoBehaviour).IsAssignableFrom(type) || !typeof(Component).IsAssignableFrom(type);
+			bool script = typeof(MonoBehaviour).IsAssignableFrom(type);
 			List<FieldInfo> list = new List<FieldInfo>();
-			for (Type t = type; t != null && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType) {
+			for (Type t = type; t != typeof(Component); t = t.BaseType) {
 				if (t == typeof(MonoBehaviour)) continue;
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
+					if (f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
 					if (script && t != typeof(Behaviour)) {
-						if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || !serializable(f.FieldType)) continue;
+						if (f.IsInitOnly || !serializable(f.FieldType)) continue;
 						if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
 					}
 					list.Add(f);
@@ -453,23 +416,20 @@ namespace UnityEngine {
 		static bool serializable(Type t) {
 			if (t.IsArray) return t.GetArrayRank() == 1 && serializable(t.GetElementType());
 			if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return serializable(t.GetGenericArguments()[0]);
-			if (t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)) return true;
-			if (t.IsValueType && t.Namespace == "UnityEngine") return true;
-			return t.IsDefined(typeof(SerializableAttribute), false) && !t.IsGenericType && !typeof(Delegate).IsAssignableFrom(t);
+			return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || (t.IsValueType && t.Namespace == "UnityEngine");
 		}
 
-		static void copyFields(object from, object to, Dictionary<Object, Object> map) {
-			bool script = !(from is Component) || from is MonoBehaviour;
+		static void copyFields(Component from, Component to, Dictionary<Object, Object> map) {
+			bool script = from is MonoBehaviour;
 			foreach (FieldInfo f in copiedFields(from.GetType())) {
 				object v = f.GetValue(from);
 				f.SetValue(to, script ? remap(v, map) : v);
 			}
 		}
 
-		// References into the copied hierarchy point at the copies; lists, arrays and serializable
-		// classes are copied, as Unity's serialization does.
+		// References into the copied hierarchy point at the copies; lists and arrays are copied, as
+		// Unity's serialization does.
 		static object remap(object v, Dictionary<Object, Object> map) {
-			if (v == null || v is string || v.GetType().IsValueType) return v;
 			if (v is Object o) {
 				Object r;
 				return map.TryGetValue(o, out r) ? r : o;
@@ -484,11 +444,7 @@ namespace UnityEngine {
 				foreach (object item in list) copy.Add(remap(item, map));
 				return copy;
 			}
-			Type type = v.GetType();
-			object clone = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) != null
-				? Activator.CreateInstance(type, true) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
-			copyFields(v, clone, map);
-			return clone;
+			return v;
 		}
 	}
 }

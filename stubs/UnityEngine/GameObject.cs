@@ -10,9 +10,6 @@ namespace UnityEngine {
 		readonly Transform tr;
 
 		public string tag = "Untagged";
-		public int layer;
-
-		public GameObject() : this("New Game Object") {}
 
 		public GameObject(string name) {
 			this.name = name;
@@ -34,11 +31,8 @@ namespace UnityEngine {
 			}
 		}
 
-		// Unity 3's property: active in the hierarchy; setting it is SetActive.
-		public bool active {
-			get { return activeInHierarchy; }
-			set { SetActive(value); }
-		}
+		// Unity 3's property: active in the hierarchy.
+		public bool active { get { return activeInHierarchy; } }
 
 		public void SetActive(bool value) {
 			if (selfActive == value) return;
@@ -47,8 +41,6 @@ namespace UnityEngine {
 		}
 
 		internal void setActiveQuiet(bool value) { selfActive = value; }
-
-		public bool CompareTag(string t) { return tag == t; }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
@@ -73,40 +65,24 @@ namespace UnityEngine {
 			return default(T);
 		}
 
-		public Component GetComponent(Type type) {
-			foreach (Component c in components) {
-				if (type.IsInstanceOfType(c)) return c;
-			}
-			return null;
-		}
-
-		public T[] GetComponents<T>() {
-			List<T> list = new List<T>();
-			foreach (Component c in components) {
-				if (c is T t) list.Add(t);
-			}
-			return list.ToArray();
-		}
-
 		public T GetComponentInChildren<T>() {
-			T[] all = GetComponentsInChildren<T>(false);
+			T[] all = GetComponentsInChildren<T>();
 			return all.Length > 0 ? all[0] : default(T);
 		}
 
-		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
-
-		public T[] GetComponentsInChildren<T>(bool includeInactive) {
+		// This object's and its children's, active ones only.
+		public T[] GetComponentsInChildren<T>() {
 			List<T> list = new List<T>();
-			collect(this, includeInactive, list);
+			collect(this, list);
 			return list.ToArray();
 		}
 
-		static void collect<T>(GameObject go, bool includeInactive, List<T> list) {
-			if (!includeInactive && !go.activeInHierarchy) return;
+		static void collect<T>(GameObject go, List<T> list) {
+			if (!go.activeInHierarchy) return;
 			foreach (Component c in go.components) {
 				if (c is T t) list.Add(t);
 			}
-			foreach (Transform child in go.tr.children) collect(child.gameObject, includeInactive, list);
+			foreach (Transform child in go.tr.children) collect(child.gameObject, list);
 		}
 
 		// The first object with that name that is active in the hierarchy.
@@ -117,14 +93,9 @@ namespace UnityEngine {
 			return null;
 		}
 
-		public void SendMessage(string methodName) { Engine.sendMessage(this, methodName, null, false, false, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, object value) { Engine.sendMessage(this, methodName, value, true, false, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, SendMessageOptions options) { Engine.sendMessage(this, methodName, null, false, false, options); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { Engine.sendMessage(this, methodName, value, true, false, options); }
+		public void SendMessage(string methodName, object value, SendMessageOptions options) { Engine.sendMessage(this, methodName, value, true, false); }
 
-		public void BroadcastMessage(string methodName) { Engine.sendMessage(this, methodName, null, false, true, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, object parameter) { Engine.sendMessage(this, methodName, parameter, true, true, SendMessageOptions.RequireReceiver); }
-		public void BroadcastMessage(string methodName, SendMessageOptions options) { Engine.sendMessage(this, methodName, null, false, true, options); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { Engine.sendMessage(this, methodName, parameter, true, true, options); }
+		public void BroadcastMessage(string methodName, SendMessageOptions options) { Engine.sendMessage(this, methodName, null, false, true); }
+		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { Engine.sendMessage(this, methodName, parameter, true, true); }
 	}
 }

@@ -49,22 +49,19 @@ namespace UnityEngine {
 			if (go) go.keepOnLoad = true;
 		}
 
+		// The game copies GameObjects and components only.
 		public static Object Instantiate(Object original) {
-			if (original is GameObject go) return Engine.instantiate(go, null);
-			if (original is Component c) return Engine.instantiate(c.gameObject, c);
-			Object copy = (Object)original.MemberwiseClone();
-			copy.name = original.name + "(Clone)";
-			return copy;
+			Component c = original as Component;
+			return Engine.instantiate(c != null ? c.gameObject : (GameObject)original, c);
 		}
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
 
-		// Only objects active in the hierarchy and their components are found.
+		// Only the components of objects active in the hierarchy are found.
 		public static Object[] FindObjectsOfType(Type type) {
 			List<Object> found = new List<Object>();
 			foreach (GameObject go in Engine.objects) {
 				if (go.destroyed || !go.activeInHierarchy) continue;
-				if (type.IsInstanceOfType(go)) found.Add(go);
 				foreach (Component c in go.components) {
 					if (type.IsInstanceOfType(c)) found.Add(c);
 				}

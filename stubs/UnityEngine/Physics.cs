@@ -3,22 +3,15 @@ using System;
 
 namespace UnityEngine {
 	public class Collider : Component {
-		bool isEnabled = true;
-
-		public bool enabled {
-			get { return isEnabled; }
-			set { isEnabled = value; }
-		}
 	}
 
 	public class BoxCollider : Collider {
 		public Vector3 size = Vector3.one;
-		public Vector3 center = Vector3.zero;
 	}
 
 	public static class Physics {
-		// The nearest enabled BoxCollider of an active object that the ray enters. A box is its
-		// transform's world position plus center, lossy scale times size; rotation is ignored.
+		// The nearest BoxCollider of an active object that the ray enters. A box is centred on its
+		// transform's world position, lossy scale times size; rotation is ignored.
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo) {
 			hitInfo = new RaycastHit();
 			float best = float.PositiveInfinity;
@@ -26,16 +19,13 @@ namespace UnityEngine {
 				if (go.destroyed || !go.activeInHierarchy) continue;
 				foreach (Component c in go.components) {
 					BoxCollider box = c as BoxCollider;
-					if (box == null || !box.enabled) continue;
-					Vector3 s = go.transform.lossyScale;
-					Vector3 mid = go.transform.position + Vector3.Scale(s, box.center);
-					Vector3 ext = Vector3.Scale(s, box.size) / 2f;
+					if (box == null) continue;
+					Vector3 mid = go.transform.position;
+					Vector3 ext = Vector3.Scale(go.transform.lossyScale, box.size) / 2f;
 					float t = enter(ray, mid, new Vector3(Math.Abs(ext.x), Math.Abs(ext.y), Math.Abs(ext.z)));
 					if (t >= 0f && t < best) {
 						best = t;
 						hitInfo.collider = box;
-						hitInfo.point = ray.GetPoint(t);
-						hitInfo.distance = t;
 					}
 				}
 			}

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class PlayerPrefs
 	{
-		// Values are int, float or string, as Unity keeps the three apart.
+		// Values are int or string, as Unity keeps them apart.
 		static Dictionary<string, object> prefs;
 
 		static Dictionary<string, object> store
@@ -28,13 +28,6 @@ namespace UnityEngine
 			return store.TryGetValue(key, out v) && v is int i ? i : defaultValue;
 		}
 
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float defaultValue)
-		{
-			object v;
-			return store.TryGetValue(key, out v) && v is float f ? f : defaultValue;
-		}
-
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue)
 		{
@@ -43,11 +36,8 @@ namespace UnityEngine
 		}
 
 		public static void SetInt(string key, int value) { store[key] = value; }
-		public static void SetFloat(string key, float value) { store[key] = value; }
 		public static void SetString(string key, string value) { store[key] = value ?? ""; }
 
-		public static bool HasKey(string key) { return store.ContainsKey(key); }
-		public static void DeleteKey(string key) { store.Remove(key); }
 		public static void DeleteAll() { store.Clear(); }
 
 		// One line a key: type letter, key, value, tab-separated and escaped.
@@ -59,7 +49,6 @@ namespace UnityEngine
 			foreach (KeyValuePair<string, object> kv in store) {
 				string type, value;
 				if (kv.Value is int i) { type = "i"; value = i.ToString(CultureInfo.InvariantCulture); }
-				else if (kv.Value is float f) { type = "f"; value = f.ToString("R", CultureInfo.InvariantCulture); }
 				else { type = "s"; value = (string)kv.Value; }
 				sb.Append(type).Append('\t').Append(escape(kv.Key)).Append('\t').Append(escape(value)).Append('\n');
 			}
@@ -84,9 +73,6 @@ namespace UnityEngine
 				if (parts[0] == "i") {
 					int i;
 					if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) prefs[key] = i;
-				} else if (parts[0] == "f") {
-					float f;
-					if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out f)) prefs[key] = f;
 				} else if (parts[0] == "s") {
 					prefs[key] = value;
 				}

@@ -49,7 +49,7 @@ namespace UnityEngine
 		internal Renderer instanceOf;
 
 		public Shader shader;
-		Color tint = new Color(1f, 1f, 1f, 1f);
+		Color tint = Color.white;
 
 		public Material(Shader shader)
 		{
@@ -72,31 +72,18 @@ namespace UnityEngine
 		internal MeshFilter instanceOf;
 
 		Vector3[] verts = new Vector3[0];
-		int[] tris = new int[0];
 
 		public Vector3[] vertices { get { return (Vector3[])verts.Clone(); } set { verts = value == null ? new Vector3[0] : (Vector3[])value.Clone(); } }
-		public int[] triangles { get { return (int[])tris.Clone(); } set { tris = value == null ? new int[0] : (int[])value.Clone(); } }
-		public int vertexCount { get { return verts.Length; } }
-
-		public void Clear()
-		{
-			verts = new Vector3[0];
-			tris = new int[0];
-		}
 
 		// Replaces this mesh with every instance's vertices moved by its matrix, one after another.
 		public void CombineMeshes(CombineInstance[] combine)
 		{
 			List<Vector3> v = new List<Vector3>();
-			List<int> t = new List<int>();
 			foreach (CombineInstance ci in combine) {
 				if (ci.mesh == null) continue;
-				int offset = v.Count;
 				foreach (Vector3 p in ci.mesh.verts) v.Add(ci.transform.MultiplyPoint3x4(p));
-				foreach (int i in ci.mesh.tris) t.Add(i + offset);
 			}
 			verts = v.ToArray();
-			tris = t.ToArray();
 		}
 	}
 
@@ -116,7 +103,6 @@ namespace UnityEngine
 					if (current != null) {
 						copy.name = current.name + " Instance";
 						copy.vertices = current.vertices;
-						copy.triangles = current.triangles;
 					}
 					copy.instanceOf = this;
 					current = copy;

@@ -10,8 +10,7 @@ namespace UnityEngine
 		// <root>/<path>.<any extension>; null when there is none.
 		public static Object Load(string path)
 		{
-			string root = Engine.resourcesRoot ?? Path.Combine("Assets", "Resources");
-			string full = Path.Combine(root, path);
+			string full = Path.Combine(Engine.resourcesRoot, path);
 			string dir = Path.GetDirectoryName(full);
 			if (!Directory.Exists(dir)) return null;
 			string[] found = Directory.GetFiles(dir, Path.GetFileName(full) + ".*");
@@ -33,8 +32,7 @@ namespace UnityEngine
 	{
 		byte[] data;
 
-		public TextAsset() { data = new byte[0]; }
-		public TextAsset(byte[] data) { this.data = data; }
+		internal TextAsset(byte[] data) { this.data = data; }
 
 		public byte[] bytes { get { return data; } }
 
@@ -47,7 +45,5 @@ namespace UnityEngine
 				return Encoding.UTF8.GetString(data, skip, data.Length - skip);
 			}
 		}
-
-		public override string ToString() { return text; }
 	}
 }

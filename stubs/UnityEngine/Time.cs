@@ -8,14 +8,9 @@ namespace UnityEngine {
 
 		public static float deltaTime { get { return Engine.frameTime * scale; } }
 
-		public static float unscaledDeltaTime { get { return Engine.frameTime; } }
-
 		public static float timeScale {
 			get { return scale; }
 			set { scale = value < 0f ? 0f : value; }
 		}
-
-		// Unscaled frame time summed since the last Engine.Reset, so runs stay repeatable.
-		public static float realtimeSinceStartup { get; internal set; }
 	}
 }

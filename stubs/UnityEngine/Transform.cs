@@ -13,37 +13,23 @@ namespace UnityEngine {
 		// Setting the parent keeps the world position, rotation and scale, as in Unity.
 		public Transform parent {
 			get { return parentTransform; }
-			set { SetParent(value, true); }
-		}
-
-		public void SetParent(Transform p) { SetParent(p, true); }
-
-		public void SetParent(Transform p, bool worldPositionStays) {
-			if (p == this) return;
-			Vector3 pos = position;
-			Quaternion rot = rotation;
-			Vector3 scl = lossyScale;
-			if (parentTransform != null) parentTransform.children.Remove(this);
-			parentTransform = p;
-			if (p != null) p.children.Add(this);
-			if (worldPositionStays) {
+			set {
+				if (value == this) return;
+				Vector3 pos = position;
+				Quaternion rot = rotation;
+				Vector3 scl = lossyScale;
+				if (parentTransform != null) parentTransform.children.Remove(this);
+				parentTransform = value;
+				if (value != null) value.children.Add(this);
 				position = pos;
 				rotation = rot;
-				Vector3 ps = p != null ? p.lossyScale : Vector3.one;
+				Vector3 ps = value != null ? value.lossyScale : Vector3.one;
 				localScl = new Vector3(div(scl.x, ps.x), div(scl.y, ps.y), div(scl.z, ps.z));
+				if (gameObject != null) Engine.refreshTree(gameObject);
 			}
-			if (gameObject != null) Engine.refreshTree(gameObject);
 		}
 
 		static float div(float a, float b) { return b == 0f ? 0f : a / b; }
-
-		public Transform root {
-			get {
-				Transform t = this;
-				while (t.parentTransform != null) t = t.parentTransform;
-				return t;
-			}
-		}
 
 		public int childCount { get { return children.Count; } }
 
@@ -66,11 +52,6 @@ namespace UnityEngine {
 			set { localScl = value; }
 		}
 
-		public Vector3 localEulerAngles {
-			get { return localRot.eulerAngles; }
-			set { localRot = Quaternion.Euler(value); }
-		}
-
 		public Vector3 position {
 			get { return parentTransform != null ? parentTransform.TransformPoint(localPos) : localPos; }
 			set { localPos = parentTransform != null ? parentTransform.InverseTransformPoint(value) : value; }
@@ -79,11 +60,6 @@ namespace UnityEngine {
 		public Quaternion rotation {
 			get { return parentTransform != null ? parentTransform.rotation * localRot : localRot; }
 			set { localRot = parentTransform != null ? Quaternion.Inverse(parentTransform.rotation) * value : value; }
-		}
-
-		public Vector3 eulerAngles {
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
 		}
 
 		public Vector3 lossyScale {
@@ -105,15 +81,11 @@ namespace UnityEngine {
 			return new Vector3(div(local.x, s.x), div(local.y, s.y), div(local.z, s.z));
 		}
 
-		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-
 		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
 		// Rotation about the object's own axes (Space.Self), in degrees.
 		public void Rotate(float xAngle, float yAngle, float zAngle) {
 			localRot = localRot * Quaternion.Euler(xAngle, yAngle, zAngle);
 		}
-
-		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles.x, eulerAngles.y, eulerAngles.z); }
 	}
 }

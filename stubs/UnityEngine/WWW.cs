@@ -11,20 +11,16 @@ namespace UnityEngine
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
 
-		readonly string requestUrl;
 		volatile bool done;
 		string textValue;
-		byte[] bytesValue;
 		string errorValue;
 
 		public WWW(string url) : this(url, null) { }
 
 		public WWW(string url, WWWForm form)
 		{
-			requestUrl = url;
 			string target = rewrite(url);
 			if (target == null) {
-				bytesValue = new byte[0];
 				textValue = "";
 				errorValue = "Cannot connect to destination host: no network is reachable here (WWW_BASE_URL is not set)";
 				done = true;
@@ -50,50 +46,29 @@ namespace UnityEngine
 				if (form == null) {
 					response = await client.GetAsync(target);
 				} else {
-					response = await client.PostAsync(target, new ByteArrayContent(form.data) {
-						Headers = { { "Content-Type", "application/x-www-form-urlencoded" } }
-					});
+					response = await client.PostAsync(target, new FormUrlEncodedContent(form.fields));
 				}
-				bytesValue = await response.Content.ReadAsByteArrayAsync();
-				textValue = Encoding.UTF8.GetString(bytesValue);
+				textValue = Encoding.UTF8.GetString(await response.Content.ReadAsByteArrayAsync());
 				if (!response.IsSuccessStatusCode)
 					errorValue = (int)response.StatusCode + " " + response.ReasonPhrase;
 			} catch (Exception e) {
-				bytesValue = new byte[0];
 				textValue = "";
 				errorValue = e.GetBaseException().Message;
 			}
 			done = true;
 		}
 
-		public string url { get { return requestUrl; } }
 		public bool isDone { get { return done; } }
-		public float progress { get { return done ? 1f : 0f; } }
 		public string text { get { return done ? textValue : ""; } }
-		public byte[] bytes { get { return done ? bytesValue : new byte[0]; } }
 		// null on success.
 		public string error { get { return done ? errorValue : null; } }
 	}
 
 	public class WWWForm
 	{
-		readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
+		internal readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
 
 		public void AddField(string fieldName, string value) { fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
 		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-
-		// application/x-www-form-urlencoded body.
-		public byte[] data
-		{
-			get
-			{
-				StringBuilder sb = new StringBuilder();
-				foreach (KeyValuePair<string, string> f in fields) {
-					if (sb.Length > 0) sb.Append('&');
-					sb.Append(Uri.EscapeDataString(f.Key)).Append('=').Append(Uri.EscapeDataString(f.Value));
-				}
-				return Encoding.UTF8.GetBytes(sb.ToString());
-			}
-		}
 	}
 }
