@@ -192,6 +192,8 @@ public class GameManager : MonoBehaviour {
 				// Arcade starts from 10 touches. loadLevelArcade then adds 2 and caps at 10, so a
 				// fresh arcade run has exactly 10.
 				touchLeftCount=10;
+				// A new run (Start or Reload) posts nothing for a server level left unfinished.
+				lastArcadeLevel = null;
 				// Levels after the first come from the server queue (loadLevelArcade(true)).
 				ArcadeManager.Instance.GetFreshArcadeLevels();
 				loadLevelArcade(false);

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// Singleton kept across scenes deciding whether a hint may be used: always once all solutions
@@ -26,7 +27,7 @@ public class HintManager : MonoBehaviour {
 	}
 
 	private static string today() {
-		return DateTime.Now.ToString("yyyy-MM-dd");
+		return DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
 	}
 
 	private static string hintName(int packNum, int levelNum) {

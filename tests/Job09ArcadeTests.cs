@@ -18,9 +18,11 @@ public class Job09ArcadeTests {
 
 	// Open at top level 20: a random 5x6 grid with 10 touches, won; then the server's levels in
 	// turn, each result posted, the touches carried +2; level count, total and best on Good Job.
+	// A server level lost and reloaded starts a new run: nothing posted for its random level 1,
+	// then the queue's head again, posted with its own taps alone.
 	[Fact]
 	public void randomGridThenServedLevelsWithResultsPosted() {
-		using (LevelServer server = new LevelServer("a1;3;" + one(12, 4), "a2;3;" + one(7, 3))) {
+		using (LevelServer server = new LevelServer("a1;3;" + one(12, 4), "a2;3;" + one(7, 3), "a3;3;1,0,0,0,0,0,1,0,0,0,0,0,1,0,0,0,0,0,1,0,0,0,0,0,1,0,0,0,0,0")) {
 			Play.start();
 			Play.arcade();
 			string s = Play.screen();
@@ -52,6 +54,19 @@ public class Job09ArcadeTests {
 			Play.settle();
 			Assert.Contains("\"Levels : 3 ", Play.screen());
 			Assert.Equal("levelid=a2 di=Android solution=3-2,3-2 solutioncount=2", server.waitForPost(2));
+
+			Play.click("GoodJobNext");
+			Arcade.lose();
+			Play.click("GoodJobReload");
+			Assert.Contains("\"Level : 1\"", Play.screen());
+			server.waitForLevels();
+			Arcade.win();
+			Play.click("GoodJobNext");
+			Assert.Contains("BubbleBlast-12 BBRed (0, 0.12, 0)", Play.screen());
+			Assert.Single(GameManager.Instance.bubbles);
+			Play.tap("BubbleBlast-12");
+			Play.settle();
+			Assert.Equal("levelid=a1 di=Android solution=3-3 solutioncount=1", server.waitForPost(3));
 		}
 		Assert.Empty(Engine.exceptions);
 	}
@@ -64,9 +79,11 @@ sealed class LevelServer : IDisposable {
 	readonly string levels = Path.GetTempFileName();
 	readonly string before = Environment.GetEnvironmentVariable("WWW_BASE_URL");
 	readonly List<string> posted = new List<string>();
+	readonly int served;
 
 	public LevelServer(params string[] lines) {
 		File.WriteAllLines(levels, lines);
+		served = lines.Length;
 		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
 		probe.Start();
 		string port = ((IPEndPoint)probe.LocalEndpoint).Port.ToString();
@@ -82,9 +99,9 @@ sealed class LevelServer : IDisposable {
 		Environment.SetEnvironmentVariable("WWW_BASE_URL", "http://127.0.0.1:" + port);
 	}
 
-	// Frames, in real time too, until the game holds the served levels.
+	// Frames, in real time too, until the game holds all the served levels.
 	public void waitForLevels() {
-		for (int i = 0; i < 300 && ArcadeManager.Instance.lArcade.Count == 0; i++) { Thread.Sleep(10); Engine.Step(); }
+		for (int i = 0; i < 300 && ArcadeManager.Instance.lArcade.Count < served; i++) { Thread.Sleep(10); Engine.Step(); }
 	}
 
 	// The n-th result posted (from 1), waiting for it as for the levels.

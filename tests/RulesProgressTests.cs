@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -58,7 +59,11 @@ public class RulesProgressTests {
 		// The day's hint is back once the stored day is another one.
 		SecurePrefs.SetString("lastHintDate", "2000-01-01");
 		Assert.True(hints.CanGetHint());
+		// The day is written alike whatever the device's language (a Thai calendar counts 2569).
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("th-TH");
 		hints.addHint(2, 3);
+		CultureInfo.CurrentCulture = culture;
 
 		Play.start(true);
 		hints = HintManager.Instance;
