@@ -1,54 +1,43 @@
+using System.Globalization;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
 public class Job19SmallComponentsTests {
-	// CubeSpawn drops a copy every 2 s (a red-tinted cube, or now and then the logo cube);
-	// AnimMorphByScriptSample drives its shape with |sin(time)|; MeshCombine merges the drawn
-	// children into their parent.
+	// From the example's start: CubeSpawn drops a copy every 2 s (a red-tinted cube, or now and
+	// then the logo cube); AnimMorphByScriptSample drives its shape with |sin(time)|; MeshCombine
+	// merges the shown children with a mesh into their parent.
 	[Fact]
 	public void spawnerMorphAndMeshCombine() {
-		Engine.Reset();
-		Random.InitState(3);
-		Transform prefabs = SceneKit.prefabHolder("Prefabs");
-		CubeSpawn spawn = new GameObject("CubeSpawn").AddComponent<CubeSpawn>();
-		spawn.m_cubePrefab = SceneKit.drawn("Cube", prefabs, "Cube", Vector3.zero).gameObject;
-		spawn.m_cubelogoPrefab = SceneKit.drawn("CubeLogo", prefabs, "Logo", Vector3.zero).gameObject;
-		GameObject face = new GameObject("Face");
-		PolyMorpher morph = face.AddComponent<PolyMorpher>();
-		face.AddComponent<AnimMorphByScriptSample>().m_shapeName = "smile";
-		Engine.Run(10f);
+		UnityEngine.Random.InitState(3);
+		string printed = Play.components();
 
 		int cubes = 0, logos = 0;
-		foreach (GameObject go in Engine.AllObjects()) {
-			if (go.name == "CubeLogo(Clone)") {
+		foreach (Match m in Regex.Matches(printed, @"spawned: (\S+) (.+) RGBA\(([\d.]+), ([\d.]+), ([\d.]+), ")) {
+			if (m.Groups[1].Value == "CubeLogo(Clone)") {
 				logos++;
-				Assert.Equal("Logo", go.GetComponent<Renderer>().sharedMaterial.name);
-			} else if (go.name == "Cube(Clone)") {
+				Assert.Equal("Logo", m.Groups[2].Value);
+			} else {
 				cubes++;
-				Color c = go.GetComponent<Renderer>().sharedMaterial.color;
-				Assert.Equal(1f, c.r);
-				Assert.Equal(c.g, c.b);
-				Assert.InRange(c.g, 0.1f, 0.4f);
+				Assert.Equal("Cube(Clone)", m.Groups[1].Value);
+				Assert.Equal("1.000", m.Groups[3].Value);
+				Assert.Equal(m.Groups[4].Value, m.Groups[5].Value);
+				Assert.InRange(float.Parse(m.Groups[4].Value, CultureInfo.InvariantCulture), 0.1f, 0.4f);
 			}
 		}
 		Assert.Equal(5, cubes + logos);
 		Assert.True(logos > 0 && cubes > 0);
-		Assert.Equal(Mathf.Abs(Mathf.Sin(Time.time - Time.deltaTime)), morph.GetShapeWeight("smile"), 4);
-
-		GameObject decor = new GameObject("Decor");
-		MeshRenderer rock = SceneKit.drawn("Rock", decor.transform, "Stone", new Vector3(1, 0, 0));
-		MeshRenderer tree = SceneKit.drawn("Tree", decor.transform, "Leaf", new Vector3(0, 2, 0));
-		MeshRenderer hidden = SceneKit.drawn("Hidden", decor.transform, "Leaf", new Vector3(0, 5, 0));
-		hidden.enabled = false;
-		foreach (MeshRenderer r in new[] { rock, tree, hidden }) {
-			r.GetComponent<MeshFilter>().sharedMesh.vertices = new[] { Vector3.zero, Vector3.up };
+		MatchCollection weights = Regex.Matches(printed, @"morph: at ([\d.]+) s smile weighs ([\d.]+)");
+		Assert.Equal(10, weights.Count);
+		foreach (Match m in weights) {
+			float t = float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture);
+			Assert.InRange(float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) - Mathf.Abs(Mathf.Sin(t)), -0.01f, 0.01f);
 		}
-		new MeshCombine().combineMeshes(decor);
-		Assert.Equal(new[] { new Vector3(1, 0, 0), new Vector3(1, 1, 0), new Vector3(0, 2, 0), new Vector3(0, 3, 0) },
-			decor.GetComponent<MeshFilter>().sharedMesh.vertices);
-		Assert.False(rock.enabled || tree.enabled || hidden.enabled);
-		Assert.True(decor.GetComponent<MeshRenderer>().enabled);
-		Assert.StartsWith("Stone", decor.GetComponent<MeshRenderer>().sharedMaterial.name);
+
+		Assert.Contains("combined: 8 vertices from Rock, Tree in Stone (Instance); skipped Hidden, Empty", printed);
+		Assert.Equal(new[] { new Vector3(1, 0, 0), new Vector3(2, 0, 0), new Vector3(1, 1, 0), new Vector3(2, 1, 0),
+			new Vector3(0, 2, 0), new Vector3(1, 2, 0), new Vector3(0, 3, 0), new Vector3(1, 3, 0) },
+			GameObject.Find("Decor").GetComponent<MeshFilter>().sharedMesh.vertices);
 		Assert.Empty(Engine.exceptions);
 	}
 }

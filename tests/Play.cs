@@ -27,8 +27,21 @@ public static class Play {
 	}
 
 	// The repo's Assets/Resources, found from this file's own path.
-	static string resources([CallerFilePath] string here = "") {
+	public static string resources([CallerFilePath] string here = "") {
 		return Path.Combine(Path.GetDirectoryName(here), "..", "Assets", "Resources");
+	}
+
+	// The components example (examples/Components) started with these arguments; what it printed.
+	public static string components(params string[] args) {
+		TextWriter console = Console.Out;
+		StringWriter printed = new StringWriter();
+		Console.SetOut(printed);
+		try {
+			Assert.Equal(0, ComponentsExample.Main(args));
+		} finally {
+			Console.SetOut(console);
+		}
+		return printed.ToString();
 	}
 
 	public static void click(string name, int n = 0) {

@@ -86,6 +86,7 @@ public static class HomeScene {
 		Transform gc = menu.UIRootGameCenter.transform;
 		UIGameCenter gameCenter = gc.gameObject.AddComponent<UIGameCenter>();
 		gameCenter.SignedInButtons = SceneKit.obj("SignedIn", gc);
+		gameCenter.SignedInButtons.AddComponent<killMeIfNotGameServiceSignedIn>();
 		button(gameCenter.SignedInButtons.transform, enumButtonHome.GameCenterAchievements, "Achievements", new Vector3(0, 150, 0));
 		button(gameCenter.SignedInButtons.transform, enumButtonHome.GameCenterLeaderBoards, "Leaderboards", new Vector3(0, 50, 0));
 		button(gameCenter.SignedInButtons.transform, enumButtonHome.GameCenterSignOut, "Sign out", new Vector3(0, -50, 0));
