@@ -14,7 +14,11 @@ public static class ComponentsExample {
 		Engine.resourcesRoot = "Assets/Resources";
 		Engine.frameTime = 1f / 30f;
 		Engine.Reset();
-		DateTime started = DateTime.UtcNow;
+		// Each language file's time before the run, to tell which ones XMLToMsgID wrote.
+		Dictionary<string, DateTime> before = new Dictionary<string, DateTime>();
+		foreach (string lang in args) {
+			before[lang] = File.GetLastWriteTimeUtc(path(lang));
+		}
 
 		Transform prefabs = SceneKit.prefabHolder("Prefabs");
 		CubeSpawn spawn = new GameObject("CubeSpawn").AddComponent<CubeSpawn>();
@@ -60,15 +64,19 @@ public static class ComponentsExample {
 			+ string.Join(", ", combined) + " in " + decor.GetComponent<Renderer>().sharedMaterial.name + "; skipped " + string.Join(", ", skipped));
 
 		foreach (string lang in args) {
-			string path = "Assets/Resources/Languages/string-" + lang + ".txt";
-			if (File.Exists(path) && File.GetLastWriteTimeUtc(path) >= started) {
-				int texts = Array.FindAll(File.ReadAllLines(path), l => l.StartsWith("msgid ")).Length;
-				Console.WriteLine("translated: " + path + " holds " + texts + " texts");
+			if (File.Exists(path(lang)) && File.GetLastWriteTimeUtc(path(lang)) != before[lang]) {
+				int texts = Array.FindAll(File.ReadAllLines(path(lang)), l => l.StartsWith("msgid ")).Length;
+				Console.WriteLine("translated: " + path(lang) + " holds " + texts + " texts");
 			}
 		}
 		foreach (Exception e in Engine.exceptions) {
 			Console.WriteLine("error: " + e.Message);
 		}
 		return Engine.exceptions.Count == 0 ? 0 : 1;
+	}
+
+	// Where XMLToMsgID writes a language's msgid file.
+	static string path(string lang) {
+		return "Assets/Resources/Languages/string-" + lang + ".txt";
 	}
 }
