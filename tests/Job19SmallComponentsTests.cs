@@ -38,6 +38,7 @@ public class Job19SmallComponentsTests {
 		Assert.Equal(new[] { new Vector3(1, 0, 0), new Vector3(2, 0, 0), new Vector3(1, 1, 0), new Vector3(2, 1, 0),
 			new Vector3(0, 2, 0), new Vector3(1, 2, 0), new Vector3(0, 3, 0), new Vector3(1, 3, 0) },
 			GameObject.Find("Decor").GetComponent<MeshFilter>().sharedMesh.vertices);
+		Assert.True(GameObject.Find("Decor").GetComponent<Renderer>().enabled);
 		Assert.Empty(Engine.exceptions);
 	}
 }

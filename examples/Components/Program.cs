@@ -5,8 +5,8 @@ using System.IO;
 using UnityEngine;
 
 // Does the editor's part for the components placed by hand (CubeSpawn, AnimMorphByScriptSample,
-// MeshCombine, XMLToMsgID): builds each on its own object with its inspector fields set, runs a
-// few seconds of frames and prints what each did. Run from the repository's root; the arguments
+// MeshCombine, XMLToMsgID): builds each on its own object with its inspector fields set, runs ten
+// seconds of frames and prints what each did. Run from the repository's root; the arguments
 // are the languages XMLToMsgID converts.
 public static class ComponentsExample {
 
