@@ -55,6 +55,7 @@ public class ArcadeManager : MonoBehaviour {
             lArcade = new List<lvlArcadeFromWWW>();
             for (int i = 0; i < lines.Length; i++)
             {
+                if (lines[i].Trim() == string.Empty) continue;
                 string[] item = lines[i].Split(";"[0]);
 
                 lvlArcadeFromWWW l = new lvlArcadeFromWWW();

@@ -189,6 +189,8 @@ public partial class BBProperties : MonoBehaviour {
         if (ActivateNow)
         {
             go.GetComponent<BBItemBase>().setLocalPosition();
+            // A shrink may have left a growing item at zero scale.
+            if (go.GetComponent<BBItemBase>().isGrowingInOut) go.transform.localScale = Vector3.one;
             go.SetActive(!go.activeSelf);
             // The instant path skips all tweens and only repositions, toggles, and schedules the
             // delayed broadcast.
@@ -284,7 +286,7 @@ public partial class BBProperties : MonoBehaviour {
 						{
 							TweenScale tp=go.AddComponent<TweenScale>();
 							// Shrinking to zero scale leaves localScale at zero when the tween
-							// ends. Only the grow tween restores it on the next show.
+							// ends. The grow tween or the instant path restores it on the next show.
 							tp.from=new Vector3(1,1,1);tp.to=new Vector3(0,0,0);tp.duration=0.3f;tp.ignoreTimeScale=false;tp.method=UITweener.Method.BounceOut;
 							Destroy (tp,tp.duration+0.05f);
 							if(ActivateNow)

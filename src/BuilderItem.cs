@@ -31,7 +31,7 @@ public class BuilderItem : MonoBehaviour {
 			if (transform.localScale.x!=1.0f) {				
 				// Counter-scales the lock overlay so it keeps unit size under a scaled parent;
 				// e.g. parent x 0.5 gives the overlay 2.
-				lockedItem.transform.localScale = new Vector3(1.0f/transform.localScale.x,1.0f/transform.localScale.y,transform.localScale.x/1.0f);
+				lockedItem.transform.localScale = new Vector3(1.0f/transform.localScale.x,1.0f/transform.localScale.y,1.0f/transform.localScale.z);
 			} else {
 				lockedItem.transform.localScale = new Vector3(1.0f,1.0f,1.0f);				
 			}

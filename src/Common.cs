@@ -144,7 +144,8 @@ public class Common {
     public static bool isTablet() {
         try
         {
-            // Physical diagonal in inches; a zero dpi makes this non-finite and the check false.
+            // Physical diagonal in inches; a zero dpi (unknown) counts as no tablet.
+            if (Screen.dpi == 0) return false;
             float widthDpi = Screen.width / Screen.dpi;
             float heightDpi = Screen.height / Screen.dpi;
             double screenInches = Mathf.Sqrt((widthDpi * widthDpi) + (heightDpi * heightDpi));
@@ -156,6 +157,7 @@ public class Common {
     {
         try
         {            
+            if (Screen.dpi == 0) return false;
             float minSize = Mathf.Min(Screen.width, Screen.height);
             float density = Screen.dpi / 160.0f;
             // Tablet when the short side is at least 728 density-independent pixels, e.g. 1456 px

@@ -1021,13 +1021,13 @@ public class GameManager : MonoBehaviour {
 		TouchCount = 0;
 		if(bubbles.Count > 0){
 			for(int i = 0; i < bubbles.Count; i++){
-				DestroyImmediate(bubbles[i]);
+				DestroyImmediate(bubbles[i].gameObject);
 			}
 			bubbles.Clear();
 		}
 		if(bubblesMinis.Count > 0){
 			for(int i = 0; i < bubblesMinis.Count; i++){
-				DestroyImmediate(bubblesMinis[i]);
+				DestroyImmediate(bubblesMinis[i].gameObject);
 			}
 			bubblesMinis.Clear();
 		}

@@ -38,12 +38,12 @@ public class MeshCombine  {
 
             if (meshFilters[i].sharedMesh == null) continue; 
 
-            if (!meshFilters[i].GetComponent<Renderer>().enabled) continue; 
-
-            if (first == -1) first = i;
+            if (meshFilters[i].GetComponent<Renderer>() == null || !meshFilters[i].GetComponent<Renderer>().enabled) continue; 
 
             //skip the parent
             if (meshFilters[i].Equals(filter)) continue;           
+
+            if (first == -1) first = i;
 
             combine[index].mesh = meshFilters[i].sharedMesh;
             combine[index++].transform = meshFilters[i].transform.localToWorldMatrix;
@@ -51,11 +51,14 @@ public class MeshCombine  {
             meshFilters[i].GetComponent<Renderer>().enabled = false;
         }
         
+        //only the filled instances
+        System.Array.Resize(ref combine, index);
+
         //create a new mesh and populate with the combine instances
         filter.mesh.CombineMeshes(combine);
 
         //assign the material = le materiel du premier enfant mesh non vide qu'on a dans la boucle
-        parent.GetComponent<Renderer>().material = meshFilters[first].GetComponent<Renderer>().material;
+        if (first != -1) parent.GetComponent<Renderer>().material = meshFilters[first].GetComponent<Renderer>().material;
     }
 
 }

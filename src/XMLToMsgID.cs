@@ -30,15 +30,15 @@ void Update () {
 		XmlElement root1 = doc1.DocumentElement;
 		string pathToText = "Assets/Resources/Languages/string-"+lang+".txt";
 		// CreateText overwrites any existing file for this language.
-		StreamWriter sw1 = File.CreateText (pathToText);
-		foreach (XmlNode node in root1.ChildNodes) {
-			Debug.Log(node.Attributes.GetNamedItem("name").Value);
-			Debug.Log(node.ChildNodes[0].Value);
-			sw1.WriteLine("msgid "+"\u0022"+node.Attributes.GetNamedItem("name").Value+"\u0022");
-			sw1.WriteLine("msgstr "+"\u0022"+node.ChildNodes[0].Value+"\u0022");
-			sw1.WriteLine (string.Empty);
+		using (StreamWriter sw1 = File.CreateText (pathToText)) {
+			foreach (XmlNode node in root1.ChildNodes) {
+				Debug.Log(node.Attributes.GetNamedItem("name").Value);
+				Debug.Log(node.ChildNodes[0].Value);
+				sw1.WriteLine("msgid "+"\u0022"+node.Attributes.GetNamedItem("name").Value+"\u0022");
+				sw1.WriteLine("msgstr "+"\u0022"+node.ChildNodes[0].Value+"\u0022");
+				sw1.WriteLine (string.Empty);
+			}
 		}
-		sw1.Close ();
 
 	}
 }

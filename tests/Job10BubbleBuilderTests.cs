@@ -35,4 +35,22 @@ public class Job10BubbleBuilderTests {
 		}
 		Assert.Empty(Engine.exceptions);
 	}
+
+	// With 100 levels done, the centre eye taken off with its shrink and put back by RandomItems
+	// (at once, no tween) is full size again.
+	[Fact]
+	public void randomLookShowsAShrunkItemAtFullSize() {
+		Play.start();
+		LevelManager.Instance.setTopLevelNum(100);
+		Play.openLevel(1, 1);
+		Play.click("GamePause");
+		Play.click("PauseBubbleBlastBuilder");
+		Play.click("BBEyeCenter");
+		Play.click("BBEyeCenter");
+		BBProperties look = BuilderManager.Instance.BubbleBlastBuilder.bbProperties;
+		for (int i = 0; i < 100 && !look.bbEyeCenter.gameObject.activeSelf; i++) Play.click("RandomItems");
+		Assert.True(look.bbEyeCenter.gameObject.activeSelf);
+		Assert.Equal(Vector3.one, look.bbEyeCenter.transform.localScale);
+		Assert.Empty(Engine.exceptions);
+	}
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -10,7 +11,14 @@ public class Job19SmallComponentsTests {
 	[Fact]
 	public void spawnerMorphAndMeshCombine() {
 		UnityEngine.Random.InitState(3);
-		string printed = Play.components();
+		// With the engine's log on, a combine handed empty slots is seen.
+		Environment.SetEnvironmentVariable("UNITY_LOG", "1");
+		string printed;
+		try {
+			printed = Play.components();
+		} finally {
+			Environment.SetEnvironmentVariable("UNITY_LOG", null);
+		}
 
 		int cubes = 0, logos = 0;
 		foreach (Match m in Regex.Matches(printed, @"spawned: (\S+) (.+) RGBA\(([\d.]+), ([\d.]+), ([\d.]+), ")) {
@@ -39,6 +47,11 @@ public class Job19SmallComponentsTests {
 			new Vector3(0, 2, 0), new Vector3(1, 2, 0), new Vector3(0, 3, 0), new Vector3(1, 3, 0) },
 			GameObject.Find("Decor").GetComponent<MeshFilter>().sharedMesh.vertices);
 		Assert.True(GameObject.Find("Decor").GetComponent<Renderer>().enabled);
+		Assert.DoesNotContain("Combine mesh instance", printed);
+		// A parent with no shown child mesh keeps its own look.
+		GameObject bare = new GameObject("Bare");
+		new MeshCombine().combineMeshes(bare);
+		Assert.Null(bare.GetComponent<Renderer>().sharedMaterial);
 		Assert.Empty(Engine.exceptions);
 	}
 }

@@ -31,15 +31,18 @@ public static class Play {
 		return Path.Combine(Path.GetDirectoryName(here), "..", "Assets", "Resources");
 	}
 
-	// The components example (examples/Components) started with these arguments; what it printed.
+	// The components example (examples/Components) started with these arguments; what it printed
+	// (the engine's log too).
 	public static string components(params string[] args) {
-		TextWriter console = Console.Out;
+		TextWriter console = Console.Out, log = Console.Error;
 		StringWriter printed = new StringWriter();
 		Console.SetOut(printed);
+		Console.SetError(printed);
 		try {
 			Assert.Equal(0, ComponentsExample.Main(args));
 		} finally {
 			Console.SetOut(console);
+			Console.SetError(log);
 		}
 		return printed.ToString();
 	}

@@ -48,9 +48,9 @@ static class Program
 		}
 		string action = fields["action"];
 		if (action == "getlevels") {
-			// The game splits on '\n' and parses every line: no blank or trailing line.
+			// One level a line, each ended by '\n'.
 			IEnumerable<string> lines = File.ReadAllLines(levelsFile).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#"));
-			return string.Join("\n", lines);
+			return string.Concat(lines.Select(l => l + "\n"));
 		}
 		if (action == "check" || action == "solutionTMP") {
 			Console.WriteLine(action + ": " + string.Join(" ", fields.AllKeys.Where(k => k != "action").Select(k => k + "=" + fields[k])));

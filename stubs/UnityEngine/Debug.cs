@@ -5,11 +5,9 @@ namespace UnityEngine
 {
 	public static class Debug
 	{
-		static readonly bool on = Environment.GetEnvironmentVariable("UNITY_LOG") == "1";
-
 		static void write(string level, object message)
 		{
-			if (on) Console.Error.WriteLine(level + (message == null ? "Null" : message.ToString()));
+			if (Environment.GetEnvironmentVariable("UNITY_LOG") == "1") Console.Error.WriteLine(level + (message == null ? "Null" : message.ToString()));
 		}
 
 		public static void Log(object message) { write("", message); }

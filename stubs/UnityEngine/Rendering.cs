@@ -75,13 +75,17 @@ namespace UnityEngine
 
 		public Vector3[] vertices { get { return (Vector3[])verts.Clone(); } set { verts = value == null ? new Vector3[0] : (Vector3[])value.Clone(); } }
 
-		// Replaces this mesh with every instance's vertices moved by its matrix, one after another.
+		// Replaces this mesh with every instance's vertices moved by its matrix, one after another;
+		// an instance with no mesh is reported as an error and left out.
 		public void CombineMeshes(CombineInstance[] combine)
 		{
 			List<Vector3> v = new List<Vector3>();
-			foreach (CombineInstance ci in combine) {
-				if (ci.mesh == null) continue;
-				foreach (Vector3 p in ci.mesh.verts) v.Add(ci.transform.MultiplyPoint3x4(p));
+			for (int i = 0; i < combine.Length; i++) {
+				if (combine[i].mesh == null) {
+					Debug.LogError("Combine mesh instance " + i + " is null.");
+					continue;
+				}
+				foreach (Vector3 p in combine[i].mesh.verts) v.Add(combine[i].transform.MultiplyPoint3x4(p));
 			}
 			verts = v.ToArray();
 		}
