@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class BBProperties : UnityEngine.MonoBehaviour
+public partial class BBProperties : MonoBehaviour
 {
 	
 	/// <summary>
