@@ -211,21 +211,21 @@ public partial class BBProperties : MonoBehaviour {
 					{
 						go.GetComponent<BBItemBase>().setLocalPosition();
 						TweenPosition tp=go.AddComponent<TweenPosition>();
-						Vector3 destPos=Vector3.zero;
+						Vector3 startPos=Vector3.zero;
 						switch(go.GetComponent<BBItemBase>().inDirection)
 						{
 						// The offset is mapped with InverseTransformDirection and then rotated by
 						// localRotation, so it stays a fixed direction whatever the item's
 						// rotation. The tween starts at that offset and ends at the resting
 						// position, for example 0.8 units above for top.
-						case GlobalEnums.enumDirection.top:destPos=go.transform.localRotation*go.transform.InverseTransformDirection(new Vector3(0,0.8f,0));break;
-						case GlobalEnums.enumDirection.bottom:destPos=go.transform.localRotation*go.transform.InverseTransformDirection(new Vector3(0,-0.8f,0));break;
-						case GlobalEnums.enumDirection.left:destPos=go.transform.localRotation*go.transform.InverseTransformDirection(new Vector3(-2,0,0));break;
-						case GlobalEnums.enumDirection.right:destPos=go.transform.localRotation*go.transform.InverseTransformDirection(new Vector3(2,0,0));break;
+						case GlobalEnums.enumDirection.top:startPos=go.transform.localRotation*go.transform.InverseTransformDirection(new Vector3(0,0.8f,0));break;
+						case GlobalEnums.enumDirection.bottom:startPos=go.transform.localRotation*go.transform.InverseTransformDirection(new Vector3(0,-0.8f,0));break;
+						case GlobalEnums.enumDirection.left:startPos=go.transform.localRotation*go.transform.InverseTransformDirection(new Vector3(-2,0,0));break;
+						case GlobalEnums.enumDirection.right:startPos=go.transform.localRotation*go.transform.InverseTransformDirection(new Vector3(2,0,0));break;
 						}
 						// from and to are both local positions, and to is the resting spot that
 						// setLocalPosition has just set.
-						tp.from=destPos;tp.to=go.transform.localPosition;tp.duration=0.3f;tp.ignoreTimeScale=false;tp.method=UITweener.Method.BounceIn;
+						tp.from=startPos;tp.to=go.transform.localPosition;tp.duration=0.3f;tp.ignoreTimeScale=false;tp.method=UITweener.Method.BounceIn;
 						// The tween is destroyed 0.05 s after its 0.3 s run, at 0.35 s, so it
 						// finishes before removal and the null check above sees no tween on the
 						// next toggle.

@@ -178,17 +178,17 @@ public class BonusItemManager : MonoBehaviour {
         if(GlobalManager.Instance.BoughtAllItems)
             return 0;
         
-        int num = (1000* 10000);
+        int levelNum = (1000* 10000);
         if(bonusLst.ContainsKey(item)){
-            num = (int ) bonusLst[item];
+            levelNum = bonusLst[item];
             // Eye entries (-10, -11, -12) clamp to 0 here; the negative values only keep them
             // distinct as keys in bonus.
-            if(num < 0)num = 0;
+            if(levelNum < 0)levelNum = 0;
         }else{
-            num = (1000* 10000);
+            levelNum = (1000* 10000);
         }
 
-        return num;
+        return levelNum;
     }
 
     /// <summary>

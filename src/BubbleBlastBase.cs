@@ -106,12 +106,12 @@ public class BubbleBlastBase : MonoBehaviour {
 			// Reset each pass so a new eye style is drawn.
 			HomeEyesIdx = -1;
 			addHomeEyes();
-			List<GlobalEnums.enumBubbleItem> eyesD = bbProperties.getBubbleBuilderItemListAllowed();
-			eyesD.Remove(GlobalEnums.enumBubbleItem.BBEyeCenter);
-			eyesD.Remove(GlobalEnums.enumBubbleItem.BBEyeLeft);
-			eyesD.Remove(GlobalEnums.enumBubbleItem.BBEyeRight);
+			List<GlobalEnums.enumBubbleItem> nonEyeItems = bbProperties.getBubbleBuilderItemListAllowed();
+			nonEyeItems.Remove(GlobalEnums.enumBubbleItem.BBEyeCenter);
+			nonEyeItems.Remove(GlobalEnums.enumBubbleItem.BBEyeLeft);
+			nonEyeItems.Remove(GlobalEnums.enumBubbleItem.BBEyeRight);
 			// Throws if no allowed items remain once the eyes are removed.
-			GlobalEnums.enumBubbleItem itemD = eyesD[UnityEngine.Random.Range(0, eyesD.Count)];
+			GlobalEnums.enumBubbleItem itemD = nonEyeItems[UnityEngine.Random.Range(0, nonEyeItems.Count)];
 			bbProperties.checkAllowed(itemD);
 			bbProperties.activeItemSwitch(itemD);
 		}
@@ -132,11 +132,11 @@ public class BubbleBlastBase : MonoBehaviour {
 		for (int i=0; i< 6; i++)
 		{
 			addHomeEyes();
-			List<GlobalEnums.enumBubbleItem> eyes = bbProperties.getBubbleBuilderItemListALL();
-			eyes.Remove(GlobalEnums.enumBubbleItem.BBEyeCenter);
-			eyes.Remove(GlobalEnums.enumBubbleItem.BBEyeLeft);
-			eyes.Remove(GlobalEnums.enumBubbleItem.BBEyeRight);
-			GlobalEnums.enumBubbleItem item = eyes[UnityEngine.Random.Range(0, eyes.Count)];
+			List<GlobalEnums.enumBubbleItem> nonEyeItems = bbProperties.getBubbleBuilderItemListALL();
+			nonEyeItems.Remove(GlobalEnums.enumBubbleItem.BBEyeCenter);
+			nonEyeItems.Remove(GlobalEnums.enumBubbleItem.BBEyeLeft);
+			nonEyeItems.Remove(GlobalEnums.enumBubbleItem.BBEyeRight);
+			GlobalEnums.enumBubbleItem item = nonEyeItems[UnityEngine.Random.Range(0, nonEyeItems.Count)];
 			bbProperties.checkAllowed(item);
 			bbProperties.activeItemSwitch(item);
 		}

@@ -51,7 +51,7 @@ public class CloudManager : MonoBehaviour {
 	private bool started;
 	
 	void Awake() {		
-		if (instance != null && instance != (CloudManager)this) {
+		if (instance != null && instance != this) {
 			Destroy(this);
 			Destroy(gameObject);
 			return;

@@ -146,9 +146,9 @@ public class Common {
         {
             // Physical diagonal in inches; a zero dpi (unknown) counts as no tablet.
             if (Screen.dpi == 0) return false;
-            float widthDpi = Screen.width / Screen.dpi;
-            float heightDpi = Screen.height / Screen.dpi;
-            double screenInches = Mathf.Sqrt((widthDpi * widthDpi) + (heightDpi * heightDpi));
+            float widthInches = Screen.width / Screen.dpi;
+            float heightInches = Screen.height / Screen.dpi;
+            double screenInches = Mathf.Sqrt((widthInches * widthInches) + (heightInches * heightInches));
             return (screenInches >= 6);
         }
         catch (Exception) { return false; }

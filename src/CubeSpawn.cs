@@ -15,10 +15,10 @@ public class CubeSpawn : MonoBehaviour {
         {
             m_lastSpawnTime = Time.time;
 
-            float furniture = Random.value;
+            float roll = Random.value;
 
             // About one spawn in five uses the logo prefab.
-            if (furniture > 0.8f)
+            if (roll > 0.8f)
             {
                                     
                 GameObject newCube = (GameObject)Instantiate(m_cubelogoPrefab);

@@ -14,11 +14,11 @@ public class GameCenterManager : MonoBehaviour {
 	/// <summary>
 	/// Maps internal achievement and leaderboard names to Play Games ids.
 	/// </summary>
-	private Dictionary<string,string> h = new Dictionary<string,string>();
+	private Dictionary<string,string> playGamesIds = new Dictionary<string,string>();
 		
 	
 	void Awake() {		
-		if (instance != null && instance != (GameCenterManager)this) {
+		if (instance != null && instance != this) {
 			Destroy(this);
 			Destroy(gameObject);
 			return;
@@ -30,27 +30,27 @@ public class GameCenterManager : MonoBehaviour {
 
 	public void Start(){
 		
-		h = new Dictionary<string, string>();
+		playGamesIds = new Dictionary<string, string>();
 		
 		// Google
-		h.Add("com.renrivan.game.BubbleBlast3D.LeaderPuzzle","YOUR_LEADERBOARD_ID_PUZZLE");
-		h.Add("com.renrivan.game.BubbleBlast3D.LeaderArcade","YOUR_LEADERBOARD_ID_ARCADE");
-		h.Add("com.renrivan.game.BubbleBlast3D.Lost10ArcadeGames","YOUR_ACHIEVEMENT_ID_LOST_10_ARCADE");
-		h.Add("com.renrivan.game.BubbleBlast3D.Lost100ArcadeGames","YOUR_ACHIEVEMENT_ID_LOST_100_ARCADE");
-		h.Add("com.renrivan.game.BubbleBlast3D.Retried10Times","YOUR_ACHIEVEMENT_ID_RETRIED_10");
-		h.Add("com.renrivan.game.BubbleBlast3D.Retried20Times","YOUR_ACHIEVEMENT_ID_RETRIED_20");
-		h.Add("com.renrivan.game.BubbleBlast3D.ArcadeModeUnlocked","YOUR_ACHIEVEMENT_ID_ARCADE_UNLOCKED");
-		h.Add("com.renrivan.game.BubbleBlast3D.UnlockedAllItems","YOUR_ACHIEVEMENT_ID_ALL_ITEMS");
-		h.Add("com.renrivan.game.BubbleBlast3D.UnlockedAllSolutions","YOUR_ACHIEVEMENT_ID_ALL_SOLUTIONS");
-		h.Add("com.renrivan.game.BubbleBlast3D.Finished1stLevelPack","YOUR_ACHIEVEMENT_ID_PACK_1");
-		h.Add("com.renrivan.game.BubbleBlast3D.Finished10thLevelPack","YOUR_ACHIEVEMENT_ID_PACK_10");
-		h.Add("com.renrivan.game.BubbleBlast3D.Finished50thLevelPack","YOUR_ACHIEVEMENT_ID_PACK_50");
-		h.Add("com.renrivan.game.BubbleBlast3D.Finished100thLevelPack","YOUR_ACHIEVEMENT_ID_PACK_100");
-		h.Add("com.renrivan.game.BubbleBlast3D.BubbleBlastTapped500","YOUR_ACHIEVEMENT_ID_TAPPED_500");
-		h.Add("com.renrivan.game.BubbleBlast3D.BubbleBlastTapped1000","YOUR_ACHIEVEMENT_ID_TAPPED_1000");
-		h.Add("com.renrivan.game.BubbleBlast3D.BubbleBlastTapped10000","YOUR_ACHIEVEMENT_ID_TAPPED_10000");
-		h.Add("com.renrivan.game.BubbleBlast3D.FacebookButton","YOUR_ACHIEVEMENT_ID_FACEBOOK_BUTTON");
-		h.Add("com.renrivan.game.BubbleBlast3D.MoreGamesButton","YOUR_ACHIEVEMENT_ID_MORE_GAMES_BUTTON");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.LeaderPuzzle","YOUR_LEADERBOARD_ID_PUZZLE");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.LeaderArcade","YOUR_LEADERBOARD_ID_ARCADE");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.Lost10ArcadeGames","YOUR_ACHIEVEMENT_ID_LOST_10_ARCADE");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.Lost100ArcadeGames","YOUR_ACHIEVEMENT_ID_LOST_100_ARCADE");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.Retried10Times","YOUR_ACHIEVEMENT_ID_RETRIED_10");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.Retried20Times","YOUR_ACHIEVEMENT_ID_RETRIED_20");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.ArcadeModeUnlocked","YOUR_ACHIEVEMENT_ID_ARCADE_UNLOCKED");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.UnlockedAllItems","YOUR_ACHIEVEMENT_ID_ALL_ITEMS");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.UnlockedAllSolutions","YOUR_ACHIEVEMENT_ID_ALL_SOLUTIONS");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.Finished1stLevelPack","YOUR_ACHIEVEMENT_ID_PACK_1");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.Finished10thLevelPack","YOUR_ACHIEVEMENT_ID_PACK_10");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.Finished50thLevelPack","YOUR_ACHIEVEMENT_ID_PACK_50");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.Finished100thLevelPack","YOUR_ACHIEVEMENT_ID_PACK_100");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.BubbleBlastTapped500","YOUR_ACHIEVEMENT_ID_TAPPED_500");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.BubbleBlastTapped1000","YOUR_ACHIEVEMENT_ID_TAPPED_1000");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.BubbleBlastTapped10000","YOUR_ACHIEVEMENT_ID_TAPPED_10000");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.FacebookButton","YOUR_ACHIEVEMENT_ID_FACEBOOK_BUTTON");
+		playGamesIds.Add("com.renrivan.game.BubbleBlast3D.MoreGamesButton","YOUR_ACHIEVEMENT_ID_MORE_GAMES_BUTTON");
 
 	}
 	
@@ -105,8 +105,8 @@ public class GameCenterManager : MonoBehaviour {
 			
 	private void sendAchievement(string id,int val,int valMax) {
 		// Nothing is sent before Start fills the id map; an id missing from the map throws.
-		if (h.Count>0) {
-			PluginScript.Instance.submitAchievement(h[id],getPercent(val,valMax));
+		if (playGamesIds.Count>0) {
+			PluginScript.Instance.submitAchievement(playGamesIds[id],getPercent(val,valMax));
 		}
 	}
 	
@@ -116,7 +116,7 @@ public class GameCenterManager : MonoBehaviour {
 		// Only a new personal best is stored and posted to the leaderboard.
 		if (score>bestScore) {
 			SecurePrefs.SetInt("bestArcadeScore",score);
-			PluginScript.Instance.submitScore(h["com.renrivan.game.BubbleBlast3D.LeaderArcade"],score);
+			PluginScript.Instance.submitScore(playGamesIds["com.renrivan.game.BubbleBlast3D.LeaderArcade"],score);
 		}
 	}	
 	
@@ -130,7 +130,7 @@ public class GameCenterManager : MonoBehaviour {
 		int bestScore = getBestPuzzleScore();
 		if (score>bestScore) {
 			SecurePrefs.SetInt("bestChallengeScore",score);	
-			PluginScript.Instance.submitScore(h["com.renrivan.game.BubbleBlast3D.LeaderPuzzle"],score);
+			PluginScript.Instance.submitScore(playGamesIds["com.renrivan.game.BubbleBlast3D.LeaderPuzzle"],score);
 		}
 	}	
 	

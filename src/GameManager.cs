@@ -378,8 +378,8 @@ public class GameManager : MonoBehaviour {
 		// before the player input code.
 		if(gameMode == GlobalEnums.enumGameMode.BotValidation){
 			bool LevelFinished = false;
-			bool fullBBMiniRationFail = false;
-			bool ExtendFalseIfMiniIsNotBB = false;
+			bool solutionBubbleMissing = false;
+			bool solutionBubbleFound = false;
 			
 			if(bubbles.Count == 0){
 				LevelFinished = true;
@@ -390,7 +390,7 @@ public class GameManager : MonoBehaviour {
 					for(var i = 0; i < bubbles.Count; i++){
 						var bbTMP = bubbles[i].bb;
 						if(bbTMP.positionX == lastArcadeLevel.solutionPositionsTouches[0].positionX && bbTMP.positionY == lastArcadeLevel.solutionPositionsTouches[0].positionY){
-							ExtendFalseIfMiniIsNotBB = true;
+							solutionBubbleFound = true;
 							
 							// A big bubble bursts and leaves the grid. A smaller one only grows.
 							// Either way a touch is counted and the stored step is consumed.
@@ -415,9 +415,9 @@ public class GameManager : MonoBehaviour {
 			}
 			
 			//Si aucune bulle mini reste mais que la bulle de la solution n'est pas dans la liste on a finit
-			if(lastArcadeLevel.solutionPositionsTouches.Count > 0 && getRealActiveBubbleMinisCount() == 0 && !ExtendFalseIfMiniIsNotBB){
+			if(lastArcadeLevel.solutionPositionsTouches.Count > 0 && getRealActiveBubbleMinisCount() == 0 && !solutionBubbleFound){
 				LevelFinished = true;
-				fullBBMiniRationFail = true;
+				solutionBubbleMissing = true;
 			}
 
 			
@@ -436,7 +436,7 @@ public class GameManager : MonoBehaviour {
 					}
 					loadLevelNextTMP();
 				} else {
-					if(fullBBMiniRationFail){
+					if(solutionBubbleMissing){
 						Debug.LogError("BAD LEVEL SOLUTION");
 						sendTMPSolutionState(lastArcadeLevel.arcadeSolutionId,false);
 					} else {
@@ -1134,7 +1134,7 @@ public class GameManager : MonoBehaviour {
 				
 				//Montrer la bulle à toucher
 				for(int i = 0; i < bubbles.Count; i++){
-					BubbleBlastBase item = bubbles[i].GetComponent<BubbleBlastBase>();
+					BubbleBlastBase item = bubbles[i];
 					
 					if( item.bb.positionX == HintList[0].x){
 						if(item.bb.positionY == HintList[0].y){

@@ -13,11 +13,11 @@ public class LabelMaxFixWidth : MonoBehaviour {
 			ratio = (float)Screen.height/(float)Screen.width;
 		else ratio = (float)Screen.width/(float)Screen.height;
 		// 5/3 = 1.6666666
-		float rr = 1.6666666f - ratio;
+		float ratioDiff = 1.6666666f - ratio;
 
-		if (rr!=0) {
+		if (ratioDiff!=0) {
 
-			this.GetComponent<UILabel>().lineWidth = (int)maxWidth + (int)((maxWidth*rr));
+			this.GetComponent<UILabel>().lineWidth = (int)maxWidth + (int)((maxWidth*ratioDiff));
 		}
 
 

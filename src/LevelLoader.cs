@@ -41,7 +41,7 @@ public class LevelLoader {
         if (bbdi == null)
         {
             BBData bbd = new BBData();
-            bbd.worlds = new BBWorld[100];
+            bbd.worlds = new BBWorld[LevelManager.packMax];
             for (int n = 0; n < bbd.worlds.Length; n++)
             {
                 bbd.worlds[n] = LoadWorld(n + 1);

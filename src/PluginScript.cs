@@ -733,13 +733,13 @@ public class PluginScript : MonoBehaviour
 	}
 
 	public void retrievePrice(String idInApp) {
-		string[] str2 = idInApp.Split('/');
+		string[] parts = idInApp.Split('/');
 		foreach (InApp ia in listInApp) 
 		{
-			if (ia.identifier == str2[0]) 
+			if (ia.identifier == parts[0]) 
 			{
-				ia.price = str2[1];
-				InAppPrice(str2[0], str2[1]);
+				ia.price = parts[1];
+				InAppPrice(parts[0], parts[1]);
 				break;
 			}
 		}
